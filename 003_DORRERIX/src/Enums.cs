@@ -114,16 +114,6 @@ namespace DORRERIX
         RESIZE = 9,
     }
 
-    public enum DOCHUBERROR
-    {
-        SUCCESS = 0,
-        UNAUTHORIZED_USER = 1,
-        TOKEN_EXPIRED = 2,
-        SERVICE_NOT_RESPONDING = 3,
-        NO_SUCH_RESOURCE = 4,
-        USER_PASS_INCORRECT = 5,
-    }
-
     /// <summary>
     /// CANCEL is the only positive value; SUCCESS is 0 and failures run from -1 to -6.
     /// </summary>

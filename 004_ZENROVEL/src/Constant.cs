@@ -3,8 +3,9 @@ using System.Collections.Generic;
 using System.IO;
 using System.Threading;
 using System.Windows;
+using WELLEVO.Common;
 
-namespace ZENROVEL
+namespace WELLEVO
 {
     /// <summary>
     /// Common value
@@ -934,17 +935,17 @@ namespace ZENROVEL
         /// <summary>
         /// File configer for open dash app store.
         /// </summary>
-        public static string FILE_RESULT_CALL_DASH_APP_STORE = Utility.GetCurrentPathApp(@"Config\result.txt");
+        public static string FILE_RESULT_CALL_DASH_APP_STORE = DPMUUtility.GetCurrentPathApp(@"Config\result.txt");
 
         /// <summary>
         /// Root path
         /// </summary>
-        public static string FILE_BAT_CALL_DASH_APP_ROOT = Utility.GetCurrentPathApp(@"Config");
+        public static string FILE_BAT_CALL_DASH_APP_ROOT = DPMUUtility.GetCurrentPathApp(@"Config");
 
         /// <summary>
         /// File overall bat call dash.
         /// </summary>
-        public static string FILE_BAT_CALL_DASH_APP_STORE = Utility.GetCurrentPathApp(@"Config\runScript.bat");
+        public static string FILE_BAT_CALL_DASH_APP_STORE = DPMUUtility.GetCurrentPathApp(@"Config\runScript.bat");
 
         /// <summary>
         /// Alert file can not download.
@@ -995,6 +996,16 @@ namespace ZENROVEL
         /// True value.
         /// </summary>
         public static string TRUE_VALUE = "True";
+
+        /// <summary>
+        /// Value of a plug-in's IsSupported answer for a supported printer
+        /// </summary>
+        public static readonly string STR_TRUE = "true";
+
+        /// <summary>
+        /// Request asking a plug-in whether it supports the printer
+        /// </summary>
+        public static readonly string IS_SUPPORTED = "IsSupported";
         #endregion
 
         #region False value
@@ -1602,8 +1613,8 @@ namespace ZENROVEL
         public static string DATA_TEMP_FOLDER_DPM_UPDATE = @"TempFolder\TempFolderDPM\";
         public static string DATA_TEMP_FOLDER_PRINTER_UPDATE = @"TempFolder\TempFolderPRT\";
         public static string DATA_TEMP_FOLDER_LOG = @"Log\";
-        public static string DATA_TEMP_FOLDER_ICON = Path.Combine(Utility.GetUserPath(), @"Temp\TempFolderIcon\");
-        public static string DATA_TEMP_FOLDER_ICON_WIN8 = Path.Combine(Utility.GetUserPath(), @"Temp\TempFolderIcon\ICON_WIN_8");
+        public static string DATA_TEMP_FOLDER_ICON = Path.Combine(DPMUUtility.GetUserPath(), @"Temp\TempFolderIcon\");
+        public static string DATA_TEMP_FOLDER_ICON_WIN8 = Path.Combine(DPMUUtility.GetUserPath(), @"Temp\TempFolderIcon\ICON_WIN_8");
 
         /// <summary>
         /// Define installer values.
@@ -1640,6 +1651,26 @@ namespace ZENROVEL
         /// Define community name
         /// </summary>
         public static readonly string COMMUNITY_NAME = "CommunityName";
+
+        /// <summary>
+        /// Localisation id of the alert shown when the update server cannot be reached
+        /// </summary>
+        public static readonly string MAINPAGE_CRITICAL_ERROR = "MAINPAGE_CRITICAL_ERROR";
+
+        /// <summary>
+        /// Folder that holds the scan button manager's default scan folder
+        /// </summary>
+        public static readonly string SETTING_FOLDER_SBM = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments) + @"\";
+
+        /// <summary>
+        /// Model name by a key found in the lower-cased driver name
+        /// </summary>
+        public static Dictionary<string, string> lstModel = new Dictionary<string, string>()
+        {
+            {"h515w", APP_SETTINGS_PRINTER201},
+            {"mfc printer 212", APP_SETTINGS_PRINTER212},
+            {"c2665dnf", APP_SETTINGS_PRINTER2665},
+        };
         #endregion
         #region Method Get Version
         /// <summary>
@@ -1890,6 +1921,16 @@ namespace ZENROVEL
         /// Define update log
         /// </summary>
         public readonly static string LOG_DPM_UPDATE = @"DPMUpdate";
+
+        /// <summary>
+        /// Log name of the firmware helper
+        /// </summary>
+        public readonly static string LOG_DLDPHFW = @"DLDPHFWLogfile";
+
+        /// <summary>
+        /// Log name of the module update helper
+        /// </summary>
+        public readonly static string LOG_DLDPHUC = @"DLDPHUCLogfile";
         /// <summary>
         /// Define format message
         /// </summary>
@@ -2067,22 +2108,22 @@ namespace ZENROVEL
         /// <summary>
         /// SCAN STOP SCANNING FILE ROOT
         /// </summary>
-        public static string STOP_SCANNING_ROOT = Utility.GetCurrentPathApp(@"Config");
+        public static string STOP_SCANNING_ROOT = DPMUUtility.GetCurrentPathApp(@"Config");
 
         /// <summary>
         /// Stop received scanning from glf
         /// </summary>
-        public static string STOP_SCANNING_BAT = Utility.GetCurrentPathApp(@"Config\stopScanning.bat");
+        public static string STOP_SCANNING_BAT = DPMUUtility.GetCurrentPathApp(@"Config\stopScanning.bat");
 
         /// <summary>
         /// SCAN RESTART SCANNING FILE ROOT
         /// </summary>
-        public static string RESTART_SCANNING_ROOT = Utility.GetCurrentPathApp(@"Config");
+        public static string RESTART_SCANNING_ROOT = DPMUUtility.GetCurrentPathApp(@"Config");
 
         /// <summary>
         /// Restart received scanning
         /// </summary>
-        public static string RESTART_SCANNING_BAT = Utility.GetCurrentPathApp(@"Config\restartScanning.bat");
+        public static string RESTART_SCANNING_BAT = DPMUUtility.GetCurrentPathApp(@"Config\restartScanning.bat");
 
         /// <summary>
         /// Define registry internet explorer root key

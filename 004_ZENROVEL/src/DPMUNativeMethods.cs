@@ -2,7 +2,7 @@ using System;
 using System.Runtime.InteropServices;
 using System.Text;
 
-namespace ZENROVEL
+namespace WELLEVO
 {
     /// <summary>
     /// Every DLL_MODULE_NET_UTILITY import resolves DLDPMTUTS.dll by name when first called, so

@@ -1,4 +1,4 @@
-namespace ZENROVEL
+namespace WELLEVO
 {
     /// <summary>
     /// Kinds of timeout the program waits on; the members use default numbering from zero, so
@@ -55,7 +55,10 @@ namespace ZENROVEL
         SUCCESS,
         FAIL,
         JOB_IN_PROGRESS,
-        SERVER_ERROR
+        SERVER_ERROR,
+        CANNOT_ACCESS_NETWORK,
+        PAUSE,
+        CANCEL
     }
 
     /// <summary>
@@ -228,7 +231,8 @@ namespace ZENROVEL
         DISCONNECTED,
         CLIENT_ERROR,
         SERVER_ERROR,
-        PROXY_AUTHENTICATION_REQUIRED
+        PROXY_AUTHENTICATION_REQUIRED,
+        SERVER_OK
     }
 
     /// <summary>
@@ -239,5 +243,15 @@ namespace ZENROVEL
         NOTDEFINED,
         REPOSITORY,
         PRINTER,
+    }
+
+    public enum DOCHUBERROR
+    {
+        SUCCESS = 0,
+        UNAUTHORIZED_USER = 1,
+        TOKEN_EXPIRED = 2,
+        SERVICE_NOT_RESPONDING = 3,
+        NO_SUCH_RESOURCE = 4,
+        USER_PASS_INCORRECT = 5,
     }
 }

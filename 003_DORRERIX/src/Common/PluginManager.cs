@@ -40,7 +40,7 @@ namespace DORRERIX.Common
             {
                 // Must equal the string form of each plugin's "uses" registry value: WIA maps to
                 // "0" and every other type to "1".
-                string code = (uses == PLUGIN_TYPE.WIA) ? "0" : "1";
+                string code = (uses == PLUGIN_TYPE.SCAN) ? "0" : "1";
                 foreach (string model in _modelSupport)
                 {
                     if (modelName.ToLower().Contains(model.ToLower()))

@@ -517,7 +517,7 @@ namespace DORRERIX.View
                 m_ServerStatus = proxyFac.CheckByPassedProxy(m_appSettings.UpdateFileInfo);
                 //! If needed authenaication, Show on GUI
 
-                if (m_ServerStatus == SERVERSTATUS.PROXY_AUTHEN_REQUIRED)
+                if (m_ServerStatus == SERVERSTATUS.PROXY_AUTHENTICATION_REQUIRED)
                 {
                     Dispatcher.BeginInvoke(new ThreadStart(() =>
                         {
@@ -553,7 +553,7 @@ namespace DORRERIX.View
 
                         Dispatcher.BeginInvoke(new Action(() =>
                         {
-                            if (serverStatus == SERVERSTATUS.PROXY_AUTHEN_REQUIRED)
+                            if (serverStatus == SERVERSTATUS.PROXY_AUTHENTICATION_REQUIRED)
                             {
                                 //! Hiển thị UI
                                 serverStatus = proxyFac.CheckProxyFromServer(m_appSettings.UpdateFileInfo, m_mainInfo.widthWin);
@@ -575,8 +575,8 @@ namespace DORRERIX.View
             {
                 // The proxy alert stays visible for any result other than OK, NONE or a connect
                 // failure.
-                if (serverStatus != SERVERSTATUS.OK && serverStatus != SERVERSTATUS.NONE &&
-                    serverStatus != SERVERSTATUS.SERVER_CONNECT_FAIL)
+                if (serverStatus != SERVERSTATUS.SUCCESSFULLY && serverStatus != SERVERSTATUS.NOTDEFINE &&
+                    serverStatus != SERVERSTATUS.DISCONNECTED)
                 {
                     Dispatcher.BeginInvoke(new Action(() =>
                     {
@@ -2345,7 +2345,7 @@ namespace DORRERIX.View
                     // passes.
                     if (PrinterUtil.CheckPrinterIsUpdate(DPMUUtility.infor))
                     {
-                        ShowMessageError(ERRORUPDATE.PRINTER_IS_UPDATING, false);
+                        ShowMessageError(ERRORUPDATE.JOB_IN_PROGRESS, false);
                         panelAutoCheck.Visibility = Visibility.Visible;
                         DPMUUtility.isRunningUpdate = false;
                         return;
@@ -2576,7 +2576,7 @@ namespace DORRERIX.View
 
                         Dispatcher.BeginInvoke(new Action(() =>
                         {
-                            if (m_ServerStatus == SERVERSTATUS.PROXY_AUTHEN_REQUIRED)
+                            if (m_ServerStatus == SERVERSTATUS.PROXY_AUTHENTICATION_REQUIRED)
                             {
                                 //! Hiển thị UI
                                 m_ServerStatus = proxyFac.CheckProxyFromServer(m_appSettings.UpdateFileInfo, m_mainInfo.widthWin);
@@ -2603,7 +2603,7 @@ namespace DORRERIX.View
                 // cannot-connect message and re-enables the check button.
                 if (CheckProxyCompleteEventHandler != null)
                 {
-                    CheckProxyCompleteEventHandler(SERVERSTATUS.NONE);
+                    CheckProxyCompleteEventHandler(SERVERSTATUS.NOTDEFINE);
                 }
             }
         }
@@ -2616,16 +2616,16 @@ namespace DORRERIX.View
                 // Only a plain OK status starts the check worker. A connect failure or NONE shows
                 // the server message, and any other status only resets the buttons, leaving the
                 // proxy alert to explain it.
-                if (serverstatus == SERVERSTATUS.OK)
+                if (serverstatus == SERVERSTATUS.SUCCESSFULLY)
                 {
                     m_worker = new BackgroundWorker() { WorkerSupportsCancellation = true };
                     m_worker.DoWork += WorkerCheckForUpdate_DoWork;
                     m_worker.RunWorkerCompleted += WorkerCheckForUpdate_Completed;
                     m_worker.RunWorkerAsync();
                 }
-                else if (serverstatus == SERVERSTATUS.SERVER_CONNECT_FAIL || serverstatus == SERVERSTATUS.NONE)
+                else if (serverstatus == SERVERSTATUS.DISCONNECTED || serverstatus == SERVERSTATUS.NOTDEFINE)
                 {
-                    ShowMessageError(ERRORUPDATE.CANNOT_CONNECT_UPDATE_SERVER, true);
+                    ShowMessageError(ERRORUPDATE.SERVER_ERROR, true);
                     UpdateGUINetWorkError();
                 }
                 else
@@ -2904,17 +2904,17 @@ namespace DORRERIX.View
             var MessageHeaderId = string.Empty;
             switch (error)
             {
-                case ERRORUPDATE.DISK_FULL:
+                case ERRORUPDATE.FULL_DISK:
                     MessageHeaderId = MessageID.MSG_INSUFFICIENT_DISK_SPACE_TITLE;
                     MessageIDstr = MessageID.MSG_CONTENT_INSUFFICIENT;
                     break;
 
-                case ERRORUPDATE.PRINTER_IS_UPDATING:
+                case ERRORUPDATE.JOB_IN_PROGRESS:
                     MessageHeaderId = MessageID.MSG_HEADER_JOB_IN_PROGRESS;
                     MessageIDstr = MessageID.MSG_JOB_IN_PROGRESS;
                     break;
 
-                case ERRORUPDATE.CANNOT_CONNECT_UPDATE_SERVER:
+                case ERRORUPDATE.SERVER_ERROR:
                     MessageHeaderId = MessageID.MSG_UNABLE_CONTACT_SERVER_HEADER;
                     MessageIDstr = MessageID.MSG_UNABLE_CONTACT_SERVER_CONTENT;
                     break;
