@@ -25,6 +25,8 @@ namespace DLDPMTUC
         {
             try
             {
+                if (!new InitSetting().GetAppConfig())
+                    return;
                 LogCtrl.ClearOldLog(Constant.LOG_DLDPHUC, false);
 
                 // With no arguments the list stays empty, and the window then finds nothing to

@@ -66,6 +66,16 @@ namespace WELLEVO.Entity
         /// Installed version of the printer tool.
         /// </summary>
         public string LatestVersion { get; set; }
+
+        /// <summary>
+        /// Path of the vendor's software assembly (SoftwareVendorAPI), beside the program or full.
+        /// </summary>
+        public string VendorAssemblyPath { get; set; }
+
+        /// <summary>
+        /// Folder whose programs the stand-in vendor assembly (stubs/SoftwareVendor) lists as installed.
+        /// </summary>
+        public string VendorSoftwareFolder { get; set; }
         #endregion
     }
 }
