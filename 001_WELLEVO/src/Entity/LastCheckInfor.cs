@@ -19,6 +19,16 @@ namespace WELLEVO.Entity
         /// When the firmware was last checked (LASTCHECK.LAST_UPDATE).
         /// </summary>
         public string updateDate { get; set; }
+
+        /// <summary>
+        /// Firmware prefix of the update found by the last check (LASTCHECK.LATEST_PREFIX).
+        /// </summary>
+        public string latestPrefix { get; set; }
+
+        /// <summary>
+        /// Firmware version of the update found by the last check (LASTCHECK.LATEST_VERSION).
+        /// </summary>
+        public string latestVersion { get; set; }
     }
 
     /// <summary>

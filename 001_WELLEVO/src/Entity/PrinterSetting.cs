@@ -60,7 +60,8 @@ namespace WELLEVO.Entity
         public string iconPath { get; set; }
 
         /// <summary>
-        /// Constant.STR_TRUE-like text: "True" when the printer has a warning rather than an error.
+        /// Constant.TRUE_VALUE when the printer has a warning, Constant.FALSE_VALUE when it has an
+        /// error, Constant.COLLAPSED when it has neither.
         /// </summary>
         public string isWarning { get; set; }
 
@@ -69,6 +70,11 @@ namespace WELLEVO.Entity
         public string sysLocation { get; set; }
         public List<TonerStatus> TonerStatus { get; set; }
         public List<TrayStatus> TrayStatus { get; set; }
+
+        /// <summary>
+        /// Alerts the printer reports, made ready to show by PrinterUtil.ConvertListAlertErrorString.
+        /// </summary>
+        public List<AlertString> lstAlert { get; set; }
         #endregion
 
         /// <summary>
