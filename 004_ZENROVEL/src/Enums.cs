@@ -232,6 +232,7 @@ namespace WELLEVO
         CLIENT_ERROR,
         SERVER_ERROR,
         PROXY_AUTHENTICATION_REQUIRED,
+        /// <summary>Given by no ProxyFactory check: a reached server gives SUCCESSFULLY, the only status PrinterPage starts its firmware check on.</summary>
         SERVER_OK
     }
 
