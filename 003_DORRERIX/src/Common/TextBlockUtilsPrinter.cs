@@ -15,7 +15,7 @@ namespace DORRERIX.Common
          public static readonly DependencyProperty AutoTooltipProperty =
              DependencyProperty.RegisterAttached("AutoTooltipPrinter",
                                                  typeof (bool),
-                                                 typeof (TextBlockUtils),
+                                                 typeof (TextBlockUtilsPrinter),
                                                  new PropertyMetadata(false, OnAutoTooltipPropertyChanged));
 
          public static bool GetAutoTooltip(DependencyObject obj)

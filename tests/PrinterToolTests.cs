@@ -1,0 +1,72 @@
+using System.Globalization;
+using System.IO;
+using System.Threading;
+using DORRERIX.Common;
+using DORRERIX.Entity;
+using WELLEVO;
+using Xunit;
+
+namespace Suite.Tests
+{
+    public class PrinterToolTests : TempFolder
+    {
+        private readonly CultureInfo m_culture = Thread.CurrentThread.CurrentUICulture;
+
+        private void WriteLanguage(string culture, params string[] lines)
+        {
+            var file = Path.Combine(Root, string.Format(LocalizeHelper.LANGUAGE_FILE, culture));
+            Directory.CreateDirectory(Path.GetDirectoryName(file));
+            File.WriteAllLines(file, lines);
+        }
+
+        public override void Dispose()
+        {
+            Thread.CurrentThread.CurrentUICulture = m_culture;
+            base.Dispose();
+        }
+
+        [Fact]
+        public void TextsComeInTheUiLanguageWithEnglishForWhatItLacks()
+        {
+            LocalizeHelper.Folder = Root;
+            WriteLanguage("en-US", "# IDS_TITLE=comment", "IDS_TITLE=Printers", "IDS_LAST_CHECK=Last checked: {0}", "MAINPAGE_CRITICAL_ERROR=a|b=c|d");
+            WriteLanguage("fr-FR", "IDS_TITLE=Imprimantes");
+            Thread.CurrentThread.CurrentUICulture = new CultureInfo("fr-FR");
+
+            Assert.Equal("Imprimantes", LocalizeHelper.Content("IDS_TITLE"));
+            Assert.Equal("Last checked: {0}", LocalizeHelper.Content("IDS_LAST_CHECK"));
+            Assert.Equal("a|b=c|d", LocalizeHelper.Content("MAINPAGE_CRITICAL_ERROR"));
+            Assert.Null(LocalizeHelper.Find("IDS_NONE"));
+            Assert.Equal("IDS_NONE", LocalizeHelper.Content("IDS_NONE"));
+        }
+
+        [Fact]
+        public void VersionsCompareNumberByNumber()
+        {
+            Assert.True(Utility.IsNeedUpdate("1.9.5", "1.10.0"));
+            Assert.False(Utility.IsNeedUpdate("1.10.0", "1.9.5"));
+            Assert.False(Utility.IsNeedUpdate("2.1", "2.1.0"));
+            Assert.True(Utility.IsNeedUpdate(null, "0.1"));
+        }
+
+        [Fact]
+        public void PluginAsksWhetherItSupportsThePrinter()
+        {
+            var request = Utility.ConvertObjectToStringXml(new RequestPrinterIconName { Request = Constant.IS_SUPPORTED, PrinterIconName = "Printer 1" });
+            Assert.Equal("<get><request>IsSupported</request><iconname>Printer 1</iconname></get>", request);
+            Assert.Equal(Constant.IS_SUPPORTED, Utility.ConvertStringXmlToObject<RequestData>(request).Request);
+
+            Assert.Equal(Constant.STR_TRUE, Utility.ConvertStringXmlToObject<ResponseIsSupported>("<IsSupported>true</IsSupported>").Value);
+            Assert.Null(Utility.ConvertStringXmlToObject<ResponseIsSupported>("<Supported>true</Supported>"));
+            Assert.Null(Utility.ConvertStringXmlToObject<ResponseIsSupported>(null));
+        }
+
+        [Fact]
+        public void VendorRequestFileIsWrittenIntoANewFolder()
+        {
+            var file = Path.Combine(Root, "Temp", "Swlaunch.xml");
+            Assert.True(Utility.ConvertObjectToXmlVenfor(file, new RequestData { Request = "IPaddress" }));
+            Assert.Equal("IPaddress", Utility.ConvertStringXmlToObject<RequestData>(File.ReadAllText(file)).Request);
+        }
+    }
+}
