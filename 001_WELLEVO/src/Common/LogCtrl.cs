@@ -57,9 +57,19 @@ namespace WELLEVO.Common
             Write(string.Format(Constant.LOG_INFO, message));
         }
 
+        public static void WritelogInfo(Exception ex)
+        {
+            WritelogInfo(Describe(ex));
+        }
+
         public static void WritelogWarning(string message)
         {
             Write(string.Format(Constant.LOG_WARNING, message));
+        }
+
+        public static void WritelogWarning(Exception ex)
+        {
+            WritelogWarning(Describe(ex));
         }
 
         public static void WritelogDebug(string message)
@@ -67,18 +77,43 @@ namespace WELLEVO.Common
             Write(string.Format(Constant.LOG_DEBUG, message));
         }
 
+        public static void WritelogDebug(Exception ex)
+        {
+            WritelogDebug(Describe(ex));
+        }
+
         public static void WritelogError(string message)
         {
             Write(string.Format(Constant.LOG_ERROR, message));
         }
 
-        /// <summary>
-        /// Logs an exception as "Class/Method/Message/Line n" from the frame that threw it.
-        /// </summary>
         public static void WritelogError(Exception ex)
         {
+            WritelogError(Describe(ex));
+        }
+
+        /// <summary>
+        /// Full path of the file the next line goes to.
+        /// </summary>
+        public static string GetLogFilePath()
+        {
+            return Path.Combine(GetLogFolder(), m_logName + Constant.LOG_SEPERATE + DateTime.Now.ToString(Constant.FORMAT_DATETIME) + Constant.LOG_FILE_TYPE);
+        }
+        #endregion
+
+        #region Private Methods
+        private static string GetLogFolder()
+        {
+            return Path.Combine(DPMUUtility.GetUserPath(), Constant.DATA_TEMP_FOLDER_LOG.TrimEnd('\\'));
+        }
+
+        /// <summary>
+        /// An exception as "Class/Method/Message/Line n", from the frame that threw it.
+        /// </summary>
+        private static string Describe(Exception ex)
+        {
             if (ex == null)
-                return;
+                return string.Empty;
 
             string className = string.Empty, methodName = string.Empty;
             int line = 0;
@@ -97,22 +132,7 @@ namespace WELLEVO.Common
             {
                 // The message is still written without its place.
             }
-            WritelogError(string.Format(Constant.LOG_FORMAT_MESSAGE, className, methodName, ex.Message, line));
-        }
-
-        /// <summary>
-        /// Full path of the file the next line goes to.
-        /// </summary>
-        public static string GetLogFilePath()
-        {
-            return Path.Combine(GetLogFolder(), m_logName + Constant.LOG_SEPERATE + DateTime.Now.ToString(Constant.FORMAT_DATETIME) + Constant.LOG_FILE_TYPE);
-        }
-        #endregion
-
-        #region Private Methods
-        private static string GetLogFolder()
-        {
-            return Path.Combine(DPMUUtility.GetUserPath(), Constant.DATA_TEMP_FOLDER_LOG.TrimEnd('\\'));
+            return string.Format(Constant.LOG_FORMAT_MESSAGE, className, methodName, ex.Message, line);
         }
 
         private static void Write(string text)
