@@ -32,14 +32,18 @@ namespace WELLEVO.Common
                     return false;
                 }
 
+                // Filled before anything is logged, so that the log goes to the data folder they name.
                 var settings = AppSettings.CreateInstance();
-                LogCtrl.WritelogInfo(LogMessage.APPSETTING_INFORMATION);
-                foreach (PropertyInfo property in typeof(AppSettings).GetProperties())
+                var properties = typeof(AppSettings).GetProperties();
+                foreach (PropertyInfo property in properties)
                 {
                     var element = config.AppSettings.Settings[property.Name];
                     property.SetValue(settings, element != null ? element.Value : null, null);
-                    LogCtrl.WritelogInfo(property.Name + ": " + (element != null ? element.Value : string.Empty));
                 }
+
+                LogCtrl.WritelogInfo(LogMessage.APPSETTING_INFORMATION);
+                foreach (PropertyInfo property in properties)
+                    LogCtrl.WritelogInfo(property.Name + ": " + property.GetValue(settings, null));
                 return true;
             }
             catch (Exception ex)

@@ -19,9 +19,25 @@ namespace WELLEVO.Common
         private static string m_logName = Constant.LOG_DASH;
 
         /// <summary>
-        /// Temp folder the printer tool writes its request and answer files into.
+        /// Temp folder the printer tool writes its request and answer files into, under the user data
+        /// folder the settings name; created when missing.
         /// </summary>
-        public static string m_pathTempFolder = Path.Combine(DPMUUtility.GetUserPath(), Constant.DATA_TEMP_FOLDER) + Path.DirectorySeparatorChar;
+        public static string m_pathTempFolder
+        {
+            get
+            {
+                var folder = Path.Combine(DPMUUtility.GetUserPath(), Constant.DATA_TEMP_FOLDER);
+                try
+                {
+                    Directory.CreateDirectory(folder);
+                }
+                catch (Exception ex)
+                {
+                    WritelogError(ex);
+                }
+                return folder + Path.DirectorySeparatorChar;
+            }
+        }
         #endregion
 
         #region Public Methods
