@@ -1,4 +1,7 @@
 using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Diagnostics;
 using System.IO;
 using System.Net;
 using System.Net.Sockets;
@@ -6,6 +9,7 @@ using System.Threading;
 using WELLEVO;
 using WELLEVO.Common;
 using WELLEVO.Entity;
+using WELLEVO.UpdateFactory;
 using WELLEVO.XmlHelper;
 using Xunit;
 
@@ -102,6 +106,122 @@ namespace Suite.Tests
             Assert.Equal("2026-01-02 03:04:05", IniFile.ReadValue(Path.Combine(Root, Constant.SETTING_FILE), Constant.INITIAL_SECTION_GENERAL, "UpdateServiceLastCheck"));
             Assert.Equal(120, Firmware.m_moduleFirmware.Size);
             Assert.Equal("1.20", Firmware.m_moduleFirmware.Version);
+        }
+        private UpdateFWInfomation Printer(string firmwareVersion)
+        {
+            return new UpdateFWInfomation { PrinterModelName = Constant.APP_SETTINGS_PRINTER201, portName = "IP_1", driverName = "d",
+                vendorDLL = "vendor.dll", firmwareVersion = firmwareVersion };
+        }
+
+        /// <summary>
+        /// The firmware helper where RunningUpdate looks for it: a script that copies the firmware
+        /// file it is given (a Windows path, read with MONO_IOMAP) to Root/handed.fw and exits with
+        /// exitCode.
+        /// </summary>
+        private void Helper(int exitCode)
+        {
+            AppSettings.CreateInstance().ProcessNameFW = "FirmwareHelperTest";
+            var path = DPMUUtility.GetCurrentPathApp("FirmwareHelperTest.exe");
+            File.WriteAllText(path, "#!/bin/sh\ncp \"$(echo \"$3\" | tr '\\\\' /)\" \"" + Path.Combine(Root, "handed.fw") + "\"\nexit " + exitCode + "\n");
+            Process.Start("chmod", "+x \"" + path + "\"").WaitForExit();
+        }
+
+        [Fact]
+        public void CheckFindsLaterFirmwareAndNoneForTheSameVersion()
+        {
+            var info = Printer("1.9");
+            var firmware = new FirmWareUpdateUtil();
+            string version = null, param = Constant.TARGET_FIRMWARE_NAME_NETWORK;
+            Assert.True(firmware.CheckForUpdate(new BackgroundWorker(), new PrinterSetting(), info, null, false));
+            Assert.True(firmware.IsNeedToUpdate(info, ref version, ref param));
+            Assert.Equal("1.20", version);
+
+            info.firmwareVersion = "1.20";
+            Assert.False(firmware.IsNeedToUpdate(info, ref version, ref param));
+
+            // Without a check of its own, the update the printer's last check noted counts.
+            PrinterUtil.SetLastCheck(info, LASTCHECK.LATEST_PREFIX, param);
+            PrinterUtil.SetLastCheck(info, LASTCHECK.LATEST_VERSION, "1.20");
+            info.firmwareVersion = "1.10";
+            Assert.True(new FirmWareUpdateUtil().IsNeedToUpdate(info, ref version, ref param));
+        }
+
+        [Fact]
+        public void UnreachableServerGivesServerError()
+        {
+            AppSettings.CreateInstance().UpdateFileInfo = "http://127.0.0.1:" + FreePort() + "/UpdateFileInfo.xml";
+            var firmware = new FirmWareUpdateUtil();
+            Assert.False(firmware.CheckForUpdate(new BackgroundWorker(), new PrinterSetting(), Printer("1.9"), null, false));
+            Assert.Equal(ERRORUPDATE.SERVER_ERROR, firmware.result);
+        }
+
+        [Fact]
+        public void UpdateDownloadsTheFirmwareAndSucceedsByTheHelpersExitCode()
+        {
+            var info = Printer("1.9");
+            var worker = new BackgroundWorker { WorkerReportsProgress = true };
+            var progress = new List<int>();
+            worker.ProgressChanged += (sender, e) => progress.Add(e.ProgressPercentage);
+            DPMUUtility.infor.IsUpdating = true;
+            Firmware.m_moduleFirmware = null;
+            var firmware = new FirmWareUpdateUtil();
+
+            Helper(1);
+            Assert.True(firmware.RunningUpdate(worker, new PrinterSetting { nameOS = "H515w" }, info));
+            Assert.Equal(new[] { 50, 60 }, progress);
+            Assert.Equal(File.ReadAllBytes(Path.Combine(Root, "H515w_firmware_1.20.fw")), File.ReadAllBytes(Path.Combine(Root, "handed.fw")));
+            Assert.Equal("1.20", info.firmwareVersion);
+
+            // The second run installs the file already downloaded; the helper now fails.
+            Helper(0);
+            Assert.False(firmware.RunningUpdate(worker, new PrinterSetting { nameOS = "H515w" }, info));
+            Assert.Equal(new[] { 50, 60, 60 }, progress);
+            Assert.Equal(ERRORUPDATE.FAIL, firmware.result);
+        }
+
+        [Fact]
+        public void CancelConfirmedWhilePausedStopsBeforeTheHelper()
+        {
+            var worker = new BackgroundWorker { WorkerReportsProgress = true, WorkerSupportsCancellation = true };
+            var firmware = new FirmWareUpdateUtil();
+            worker.ProgressChanged += (sender, e) =>
+            {
+                if (e.ProgressPercentage != 60) return;
+                // As the UI does: pause while asking, then cancel and release.
+                DPMUUtility._pauseEvent.Reset();
+                new Thread(() => { Thread.Sleep(200); firmware.KillThread(worker); DPMUUtility._pauseEvent.Set(); }).Start();
+            };
+            DPMUUtility.infor.IsUpdating = true;
+            Helper(1);
+
+            Assert.False(firmware.RunningUpdate(worker, new PrinterSetting { nameOS = "H515w" }, Printer("1.9")));
+            Assert.Equal(ERRORUPDATE.PAUSE, firmware.result);
+            Assert.False(File.Exists(Path.Combine(Root, "handed.fw")));
+        }
+
+        [Fact]
+        public void AutoCheckNotesOnlyPrintersWithAutoCheckOnAndSavesItsTime()
+        {
+            AppSettings.CreateInstance().NotifyWhenFirmwareUpdateAvailable = Constant.SETTING_VALUE_1;
+            PrinterUtil.m_printerListUtil = new List<PrinterSetting>
+            {
+                new PrinterSetting { nameOS = "A", PrinterModelName = Constant.APP_SETTINGS_PRINTER201, portName = "IP_1", driverName = "d" },
+                new PrinterSetting { nameOS = "B", PrinterModelName = Constant.APP_SETTINGS_PRINTER201, portName = "USB001", driverName = "d",
+                    modeConnect = Constant.MYPRINTER_CONNECT_USB }
+            };
+            var usb = new UpdateFWInfomation { portName = "USB001", driverName = "d" };
+            PrinterUtil.SetLastCheck(usb, LASTCHECK.ISENABLECHECKING, Constant.SETTING_VALUE_0);
+
+            new AutoUpdateFW().Start(ReadXmlServer.ReadAll());
+            LastCheckInfor checkedOne = new LastCheckInfor(), skipped = new LastCheckInfor();
+            PrinterUtil.GetLastCheck(Printer(null), ref checkedOne);
+            PrinterUtil.GetLastCheck(usb, ref skipped);
+            Assert.NotEmpty(checkedOne.updateDate);
+            Assert.Null(skipped.updateDate);
+            General.Instance.UpdateServiceLastCheck = null;
+            Firmware.ReadGeneral();
+            Assert.NotEmpty(General.Instance.UpdateServiceLastCheck);
+            Assert.Equal(Constant.TARGET_FIRMWARE_NAME_USB, new FirmWareUpdateUtil().FindParamVersion("USB001", "d"));
         }
     }
 }

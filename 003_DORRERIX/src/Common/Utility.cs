@@ -213,16 +213,7 @@ namespace DORRERIX.Common
         /// </summary>
         public static bool IsNeedUpdate(string currentVersion, string newVersion)
         {
-            string[] current = (currentVersion ?? string.Empty).Split('.'), latest = (newVersion ?? string.Empty).Split('.');
-            for (int i = 0; i < Math.Max(current.Length, latest.Length); i++)
-            {
-                long a = 0, b = 0;
-                if (i < current.Length) long.TryParse(current[i].Trim(), out a);
-                if (i < latest.Length) long.TryParse(latest[i].Trim(), out b);
-                if (a != b)
-                    return b > a;
-            }
-            return false;
+            return DPMUUtility.IsNeedUpdate(currentVersion, newVersion);
         }
         #endregion
     }
