@@ -4,6 +4,7 @@ using System.Threading;
 using DORRERIX.Common;
 using DORRERIX.Entity;
 using WELLEVO;
+using WELLEVO.Common;
 using Xunit;
 
 namespace Suite.Tests

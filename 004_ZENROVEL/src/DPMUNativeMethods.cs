@@ -195,6 +195,9 @@ namespace WELLEVO
         /// <param name="x">[in] String.</param>
         /// <param name="y">[in] String.</param>
         /// <returns>Less than zero if str1 is less than str2; zero if str1 equals str2; or greater than zero if str1 is greater than str2.</returns>
+        [DllImport("user32.dll")]
+        public static extern bool DestroyIcon(IntPtr hIcon);
+
         [DllImport("shlwapi.dll", CharSet = CharSet.Unicode, ExactSpelling = true)]
         public static extern int StrCmpLogicalW(String x, String y);
     }

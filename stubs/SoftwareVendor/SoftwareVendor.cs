@@ -3,9 +3,10 @@
 // - SiSwUpdate runs the module's installer (ExecDir\ExecCom with ExecPar, from the folder of the downloaded
 //   files, after checking the disk space verify asks for) and answers by its exit code. It extracts nothing
 //   (ExtractType, ExtractPar) and writes no install log (ExecLog).
-// - SiGetSwList lists the programs (*.exe) under the folder AppSettings.VendorSoftwareFolder names, for any
+// - SiGetSwList lists the programs (*.exe) under the folder the program's appSettings key VendorSoftwareFolder names, for any
 //   printer: swid is the program's path, swname its file name.
 // - SiLaunchSw starts the program a SwLaunch request names.
+using System.Configuration;
 using System.Diagnostics;
 using System.IO;
 using System.Xml.Serialization;
@@ -47,7 +48,7 @@ namespace SoftwareVendor
         public bool SiGetSwList(ref string xmlPath, string key, string value)
         {
             var list = new SwList();
-            foreach (var program in Directory.GetFiles(AppSettings.CreateInstance().VendorSoftwareFolder, "*.exe", SearchOption.AllDirectories))
+            foreach (var program in Directory.GetFiles(ConfigurationManager.AppSettings["VendorSoftwareFolder"], "*.exe", SearchOption.AllDirectories))
             {
                 var sw = new SwList.sw { swid = program };
                 sw.swname.Add(new SwList.name { value = Path.GetFileNameWithoutExtension(program) });

@@ -75,7 +75,7 @@ namespace WELLEVO.Common
         {
             try
             {
-                if (Process.GetProcessesByName(PROCESS_NAME_ICO).Length > 0)
+                if (IsProcessRunning(PROCESS_NAME_ICO))
                     return;
 
                 var path = GetCurrentPathApp(PROCESS_NAME_ICO + Constant.FILE_TYPE_EXE);
@@ -84,12 +84,23 @@ namespace WELLEVO.Common
                     LogCtrl.WritelogWarning("DPMUUtility/CallDLDPHICO/File not found: " + path);
                     return;
                 }
-                Process.Start(path);
+                Process.Start(path)?.Dispose();
             }
             catch (Exception ex)
             {
                 LogCtrl.WritelogError(ex);
             }
+        }
+
+        /// <summary>
+        /// True when a process of that name runs.
+        /// </summary>
+        public static bool IsProcessRunning(string processName)
+        {
+            var processes = Process.GetProcessesByName(processName);
+            foreach (var process in processes)
+                process.Dispose();
+            return processes.Length > 0;
         }
         #endregion
     }

@@ -23,7 +23,7 @@ namespace WELLEVO.Common
 
         private static string SettingFile
         {
-            get { return Path.Combine(DPMUUtility.GetUserPath(), Constant.SETTING_FILE); }
+            get { return PrinterUtil.GetSettingFile(); }
         }
 
         private static string FirmwareFile

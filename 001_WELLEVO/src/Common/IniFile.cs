@@ -19,6 +19,12 @@ namespace WELLEVO.Common
         /// </summary>
         public static Dictionary<string, Dictionary<string, string>> ReadAll(string path)
         {
+            lock (m_lock)
+                return Read(path);
+        }
+
+        private static Dictionary<string, Dictionary<string, string>> Read(string path)
+        {
             var sections = new Dictionary<string, Dictionary<string, string>>(StringComparer.OrdinalIgnoreCase);
             if (!File.Exists(path))
                 return sections;

@@ -32,18 +32,13 @@ namespace WELLEVO.Common
                     return false;
                 }
 
-                // Filled before anything is logged, so that the log goes to the data folder they name.
+                // Nothing is logged on success: the program names its own log only after this.
                 var settings = AppSettings.CreateInstance();
-                var properties = typeof(AppSettings).GetProperties();
-                foreach (PropertyInfo property in properties)
+                foreach (PropertyInfo property in typeof(AppSettings).GetProperties())
                 {
                     var element = config.AppSettings.Settings[property.Name];
                     property.SetValue(settings, element != null ? element.Value : null, null);
                 }
-
-                LogCtrl.WritelogInfo(LogMessage.APPSETTING_INFORMATION);
-                foreach (PropertyInfo property in properties)
-                    LogCtrl.WritelogInfo(property.Name + ": " + property.GetValue(settings, null));
                 return true;
             }
             catch (Exception ex)

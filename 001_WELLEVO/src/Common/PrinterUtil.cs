@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Runtime.InteropServices;
 using System.Text;
 using System.Text.RegularExpressions;
 using System.Windows;
@@ -30,12 +29,9 @@ namespace WELLEVO.Common
         public static List<PrinterSetting> m_printerListUtil = new List<PrinterSetting>();
 
         /// <summary>
-        /// Names CreateListPrinterData put in the printer list.
+        /// Links of the printer list; the page clears them when it lists the printers again.
         /// </summary>
         public static List<string> lstHyperLink = new List<string>();
-
-        [DllImport("user32.dll")]
-        private static extern bool DestroyIcon(IntPtr hIcon);
         #endregion
 
         #region Printer list
@@ -104,7 +100,6 @@ namespace WELLEVO.Common
                     continue;
 
                 lstData.Add(item);
-                lstHyperLink.Add(item.printerName);
             }
             return lstData;
         }
@@ -525,7 +520,10 @@ namespace WELLEVO.Common
         #endregion
 
         #region Private Methods
-        private static string GetSettingFile()
+        /// <summary>
+        /// The suite's settings file in the user data folder.
+        /// </summary>
+        internal static string GetSettingFile()
         {
             return Path.Combine(DPMUUtility.GetUserPath(), Constant.SETTING_FILE);
         }
@@ -629,9 +627,9 @@ namespace WELLEVO.Common
             }
             finally
             {
-                DestroyIcon(large);
+                DPMUNativeMethods.DestroyIcon(large);
                 if (small != IntPtr.Zero)
-                    DestroyIcon(small);
+                    DPMUNativeMethods.DestroyIcon(small);
             }
         }
         #endregion

@@ -71,11 +71,6 @@ namespace WELLEVO.Entity
         /// Path of the vendor's software assembly (SoftwareVendorAPI), beside the program or full.
         /// </summary>
         public string VendorAssemblyPath { get; set; }
-
-        /// <summary>
-        /// Folder whose programs the stand-in vendor assembly (stubs/SoftwareVendor) lists as installed.
-        /// </summary>
-        public string VendorSoftwareFolder { get; set; }
         #endregion
     }
 }

@@ -49,22 +49,8 @@ namespace WELLEVO.Entity
 
         private static UserSettings Load()
         {
-            try
-            {
-                var path = GetFilePath();
-                if (File.Exists(path))
-                {
-                    using (var stream = File.OpenRead(path))
-                    {
-                        return (UserSettings)new XmlSerializer(typeof(UserSettings)).Deserialize(stream);
-                    }
-                }
-            }
-            catch (Exception ex)
-            {
-                LogCtrl.WritelogError(ex);
-            }
-            return new UserSettings();
+            var path = GetFilePath();
+            return (File.Exists(path) ? DPMUUtility.ConvertXmlToObject<UserSettings>(path) : null) ?? new UserSettings();
         }
 
         private static string GetFilePath()

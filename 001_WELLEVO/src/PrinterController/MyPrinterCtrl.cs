@@ -105,8 +105,8 @@ namespace WELLEVO.PrinterController
 
         /// <summary>
         /// Name of the printer to show first: the Windows default printer while "follow OS
-        /// default" is on, else the one SavePrinterDefault saved; the first printer when the list
-        /// holds neither. Empty for an empty list.
+        /// default" is on, else the one SavePrinterDefault saved; empty when the list holds
+        /// neither.
         /// </summary>
         public void GetDefaultPrinterOnListCtrl(List<PrinterSetting> lstPrinter, ref string printerName)
         {
@@ -116,9 +116,7 @@ namespace WELLEVO.PrinterController
                 var defaultName = PrinterUtil.GetFollowOSDefault() ? GetOSDefaultPrinter() : null;
                 if (!isListed(defaultName))
                     defaultName = PrinterUtil.GetPrinterDefault();
-                if (!isListed(defaultName))
-                    defaultName = lstPrinter.Count > 0 ? lstPrinter[0].nameOS : string.Empty;
-                printerName = defaultName;
+                printerName = isListed(defaultName) ? defaultName : string.Empty;
             }
             catch (Exception ex)
             {
@@ -415,7 +413,7 @@ namespace WELLEVO.PrinterController
             alerts.Add(new AlertString
             {
                 alert_id = id,
-                alert_text = id,
+                alert_text = LocalizeHelper.Content(id),
                 isWarning = bit == Constant.HR_PRINTER_STATUS_ERROR_LOWPAPER || bit == Constant.HR_PRINTER_STATUS_ERROR_LOWTONER
             });
         }
@@ -437,9 +435,9 @@ namespace WELLEVO.PrinterController
         private static string GetLevelText(int level, int max)
         {
             if (level.ToString() == Constant.HR_MARKER_SUPPLIES_LEVEL_ATLEASTONE)
-                return Constant.STATUS_ATLEASTONE;
+                return LocalizeHelper.Content(Constant.STATUS_ATLEASTONE);
             if (level.ToString() == Constant.HR_MARKER_SUPPLIES_LEVEL_EMPTY)
-                return Constant.STATUS_EMPTY;
+                return LocalizeHelper.Content(Constant.STATUS_EMPTY);
             return level > 0 && max > 0 ? Math.Min(100, level * 100 / max) + "%" : Constant.STATUS_UNKNOWN;
         }
 

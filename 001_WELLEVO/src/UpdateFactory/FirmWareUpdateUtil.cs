@@ -48,12 +48,15 @@ namespace WELLEVO.UpdateFactory
 
         /// <summary>
         /// True when the update server offers firmware part param of the printer's model later than
-        /// the printer's version (info.firmwareVersion); gives that version and part. Uses the files
-        /// of this object's last check, else the update the last check of the printer noted.
+        /// the printer's version (info.firmwareVersion, read from the printer first when not known
+        /// yet, which blocks); gives that version and part. Uses the files of this object's last
+        /// check, else the update the last check of the printer noted.
         /// </summary>
         public bool IsNeedToUpdate(UpdateFWInfomation info, ref string version, ref string param)
         {
             LogCtrl.WritelogInfo(LogMessage.IS_NEED_UPDATE_1);
+            if (info != null && string.IsNullOrEmpty(info.firmwareVersion))
+                PrinterUtil.GetFirmWarePrinterUtilEx(ref info, false, string.IsNullOrEmpty(param) ? FindParamVersion(info.portName, info.driverName) : param);
             if (info == null || string.IsNullOrEmpty(info.firmwareVersion))
             {
                 LogCtrl.WritelogInfo(LogMessage.IS_NEED_UPDATE_2);
@@ -313,7 +316,7 @@ namespace WELLEVO.UpdateFactory
             var name = AppSettings.CreateInstance().ProcessNameFW;
             var helper = DPMUUtility.GetCurrentPathApp(name + Constant.FILE_TYPE_EXE);
             LogCtrl.WritelogInfo(LogMessage.INSTALL_EXE_FILE_2 + helper);
-            if (Process.GetProcessesByName(name).Length > 0)
+            if (DPMUUtility.IsProcessRunning(name))
             {
                 result = ERRORUPDATE.JOB_IN_PROGRESS;
                 return false;

@@ -16,9 +16,9 @@ namespace WELLEVO.UpdateFactory
         public string LastCheck { get; set; }
 
         /// <summary>
-        /// Why the check failed (FirmWareUpdateUtil.result).
+        /// Why the check failed (FirmWareUpdateUtil.result); SUCCESS when it ran but found nothing.
         /// </summary>
-        public ERRORUPDATE error { get; set; }
+        public ERRORUPDATE error { get; set; } = ERRORUPDATE.SUCCESS;
     }
 
     /// <summary>

@@ -2897,8 +2897,8 @@ namespace DORRERIX.View
         private void ShowMessageError(ERRORUPDATE error, bool asInvoker = false)
         {
             // PAUSE is the state while the user is being asked to confirm a cancel, so it has no
-            // message of its own.
-            if (error == ERRORUPDATE.PAUSE) return;
+            // message of its own; nor has SUCCESS, a check that ran and found no update.
+            if (error == ERRORUPDATE.PAUSE || error == ERRORUPDATE.SUCCESS) return;
 
             var MessageIDstr = string.Empty;
 
