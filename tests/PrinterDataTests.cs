@@ -111,7 +111,7 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void SavedPrinterIsShownFirstWhileItIsListed()
+        public void SavedPrinterIsShownFirstUntilItIsNoLongerListed()
         {
             var list = new List<PrinterSetting> { Listed("Office", "1"), Listed("Desk", "2") };
             string name = null;
@@ -121,7 +121,7 @@ namespace Suite.Tests
 
             list.RemoveAt(1);
             new MyPrinterCtrl().GetDefaultPrinterOnListCtrl(list, ref name);
-            Assert.Equal(string.Empty, name);
+            Assert.Equal("Office", name);
         }
     }
 }

@@ -5,6 +5,7 @@ using DORRERIX.Common;
 using DORRERIX.Entity;
 using WELLEVO;
 using WELLEVO.Common;
+using WELLEVO.XmlHelper;
 using Xunit;
 
 namespace Suite.Tests
@@ -12,6 +13,7 @@ namespace Suite.Tests
     public class PrinterToolTests : TempFolder
     {
         private readonly CultureInfo m_culture = Thread.CurrentThread.CurrentUICulture;
+        private readonly string m_folder = LocalizeHelper.Folder;
 
         private void WriteLanguage(string culture, params string[] lines)
         {
@@ -23,6 +25,7 @@ namespace Suite.Tests
         public override void Dispose()
         {
             Thread.CurrentThread.CurrentUICulture = m_culture;
+            LocalizeHelper.Folder = m_folder;
             base.Dispose();
         }
 
@@ -63,11 +66,16 @@ namespace Suite.Tests
         }
 
         [Fact]
-        public void VendorRequestFileIsWrittenIntoANewFolder()
+        public void LaunchRequestIsWrittenIntoANewFolderForTheVendorToRead()
         {
             var file = Path.Combine(Root, "Temp", "Swlaunch.xml");
-            Assert.True(Utility.ConvertObjectToXmlVenfor(file, new RequestData { Request = "IPaddress" }));
-            Assert.Equal("IPaddress", Utility.ConvertStringXmlToObject<RequestData>(File.ReadAllText(file)).Request);
+            var request = new SwLaunch();
+            request.Body.swid = "tool";
+            request.Body.device_info.address = "127.0.0.1";
+            Assert.True(Utility.ConvertObjectToXmlVenfor(file, request));
+            var read = DPMUUtility.ConvertXmlToObject<SwLaunch>(file);
+            Assert.Equal("tool", read.Body.swid);
+            Assert.Equal("127.0.0.1", read.Body.device_info.address);
         }
     }
 }

@@ -1670,6 +1670,7 @@ namespace WELLEVO
             {"h515w", APP_SETTINGS_PRINTER201},
             {"mfc printer 212", APP_SETTINGS_PRINTER212},
             {"c2665dnf", APP_SETTINGS_PRINTER2665},
+            {"e525w", "Torritix E525w Color MFP"},
         };
         #endregion
         #region Method Get Version

@@ -5,8 +5,9 @@
 // - GetObjectsFromPlugin answers "Name" (tab header), "PluginName" (tab element name), "Description" (tooltip) and
 //   "View" (the tab's content, a PrinterInfoView reading the printer's name and IP address through the Base), each
 //   as a list holding one value.
-// - GetXMLFromPlugin answers the IsSupported request with <IsSupported>true</IsSupported> when the request names
-//   the printer the Base shows, <IsSupported>false</IsSupported> otherwise.
+// - GetXMLFromPlugin answers the IsSupported request for the printer it names with <IsSupported>true</IsSupported>
+//   when that is the printer the Base shows and it is a network printer (its tab shows the IP address),
+//   <IsSupported>false</IsSupported> otherwise.
 using System;
 using System.Collections.Generic;
 using System.ComponentModel.Composition;
@@ -59,7 +60,8 @@ namespace SamplePlugin
 
             string printer = (string)get.Element("iconname");
             bool supported = m_base != null && !String.IsNullOrEmpty(printer)
-                && printer.Equals(m_base.GetObjectsFromBase("PrinterName")[0] as string);
+                && printer.Equals(m_base.GetObjectsFromBase("PrinterName")[0] as string)
+                && Constant.MYPRINTER_CONNECT_NETWORK.Equals(m_base.GetObjectsFromBase("ModeConnect")[0] as string);
             return new XElement(Constant.IS_SUPPORTED, supported ? Constant.STR_TRUE : "false").ToString();
         }
 

@@ -105,8 +105,8 @@ namespace WELLEVO.PrinterController
 
         /// <summary>
         /// Name of the printer to show first: the Windows default printer while "follow OS
-        /// default" is on, else the one SavePrinterDefault saved; empty when the list holds
-        /// neither.
+        /// default" is on, else the one SavePrinterDefault saved, else the first listed printer (a
+        /// first start has saved none). Empty for an empty list.
         /// </summary>
         public void GetDefaultPrinterOnListCtrl(List<PrinterSetting> lstPrinter, ref string printerName)
         {
@@ -116,7 +116,9 @@ namespace WELLEVO.PrinterController
                 var defaultName = PrinterUtil.GetFollowOSDefault() ? GetOSDefaultPrinter() : null;
                 if (!isListed(defaultName))
                     defaultName = PrinterUtil.GetPrinterDefault();
-                printerName = isListed(defaultName) ? defaultName : string.Empty;
+                if (!isListed(defaultName))
+                    defaultName = lstPrinter.Count > 0 ? lstPrinter[0].nameOS : string.Empty;
+                printerName = defaultName;
             }
             catch (Exception ex)
             {

@@ -40,7 +40,10 @@ namespace DORRERIX.Common
         /// <summary>
         /// Port name, Constant.SEPERATE_PRINTER_ID and driver name of the printer being updated.
         /// </summary>
-        public static string processUpdatePrinter = string.Empty;
+        public static string processUpdatePrinter
+        {
+            get { return DPMUUtility.infor.IsUpdating ? DPMUUtility.infor.PortName + WELLEVO.Constant.SEPERATE_PRINTER_ID + DPMUUtility.infor.DriverName : string.Empty; }
+        }
         #endregion
 
         #region Window and page

@@ -42,7 +42,8 @@ namespace DORRERIX.View
             {
                 var updates = new List<ModuleUpdate>();
                 foreach (SoftwareINI software in SoftwareUtils.ReadAllFiles() ?? new List<SoftwareINI>())
-                    updates.Add(new ModuleUpdate { ModuleID = software.ModuleID, Version = software.LastestVersion });
+                    if (software.SoftwareStatusDownLoad == Constant.STATUS_INSTALLER_DOWNLOAD_DONE)
+                        updates.Add(new ModuleUpdate { ModuleID = software.ModuleID, Version = software.LastestVersion });
                 lstModuleUpdate.ItemsSource = updates;
                 IDS_INSTALL_UPDATE.IsEnabled = updates.Count > 0;
             }
