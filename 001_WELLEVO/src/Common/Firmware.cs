@@ -79,12 +79,7 @@ namespace WELLEVO.Common
                     return;
 
                 m_moduleFirmware = new XmlServer.File();
-                foreach (PropertyInfo property in typeof(XmlServer.File).GetProperties())
-                {
-                    string value;
-                    if (keys.TryGetValue(property.Name, out value))
-                        property.SetValue(m_moduleFirmware, Convert.ChangeType(value, property.PropertyType), null);
-                }
+                IniFile.Fill(m_moduleFirmware, keys);
             }
             catch (Exception ex)
             {

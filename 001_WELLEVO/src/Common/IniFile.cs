@@ -52,6 +52,20 @@ namespace WELLEVO.Common
         }
 
         /// <summary>
+        /// Sets each public settable property of target from the key of its name in keys (one
+        /// section of ReadAll), converted to the property's type.
+        /// </summary>
+        public static void Fill(object target, Dictionary<string, string> keys)
+        {
+            foreach (var property in target.GetType().GetProperties())
+            {
+                string value;
+                if (property.GetSetMethod() != null && keys.TryGetValue(property.Name, out value))
+                    property.SetValue(target, Convert.ChangeType(value, property.PropertyType), null);
+            }
+        }
+
+        /// <summary>
         /// The value of key in section, or null when either is missing.
         /// </summary>
         public static string ReadValue(string path, string section, string key)

@@ -32,12 +32,7 @@ namespace WELLEVO.Communicate
                         continue;
 
                     var software = new SoftwareINI { ModuleID = Path.GetFileNameWithoutExtension(file) };
-                    foreach (var property in typeof(SoftwareINI).GetProperties())
-                    {
-                        string value;
-                        if (property.GetSetMethod() != null && keys.TryGetValue(property.Name, out value))
-                            property.SetValue(software, value, null);
-                    }
+                    IniFile.Fill(software, keys);
                     list.Add(software);
                 }
                 return list;

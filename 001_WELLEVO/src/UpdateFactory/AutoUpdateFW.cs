@@ -33,9 +33,10 @@ namespace WELLEVO.UpdateFactory
                         PrinterModelName = printer.PrinterModelName,
                         portName = printer.portName,
                         driverName = printer.driverName,
-                        modeConnect = printer.modeConnect
+                        modeConnect = printer.modeConnect,
+                        vendorDLL = printer.vendorDLL,
+                        firmwareVersionNameList = printer.firmwareVersionNameList
                     };
-                    PrinterUtil.CheckPortAddressPrinter(string.Empty, ref info);
                     var lastCheck = new LastCheckInfor();
                     PrinterUtil.GetLastCheck(info, ref lastCheck);
                     if (!Constant.SETTING_VALUE_1.Equals(string.IsNullOrEmpty(lastCheck.isChecked) ? AppSettings.CreateInstance().NotifyWhenFirmwareUpdateAvailable : lastCheck.isChecked))
