@@ -1,7 +1,10 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Resources;
 using IF;
 using WELLEVO;
 using WELLEVO.AsemblyLoader;
@@ -31,6 +34,23 @@ namespace Suite.Tests
             if (!windows)
                 Process.Start("chmod", "+x \"" + file + "\"").WaitForExit();
             return Path.GetFileName(file);
+        }
+
+        [Theory]
+        [InlineData("PRIRAVIO")]
+        [InlineData("DLDPMTUC")]
+        public void HelpersWindowIsWhereTheirStartupUriLooks(string helper)
+        {
+            // An App.xaml with no markup of its own resolves StartupUri="MainWindow.xaml" at the assembly's root.
+            var assembly = Assembly.LoadFrom(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, helper + ".exe"));
+            var names = new List<string>();
+            using (var reader = new ResourceReader(assembly.GetManifestResourceStream(helper + ".g.resources")))
+            {
+                var entry = reader.GetEnumerator();
+                while (entry.MoveNext())
+                    names.Add((string)entry.Key);
+            }
+            Assert.Contains("mainwindow.baml", names);
         }
 
         [Fact]

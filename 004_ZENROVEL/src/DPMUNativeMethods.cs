@@ -190,14 +190,17 @@ namespace WELLEVO
         public static extern bool FreeLibrary(IntPtr hModule);
 
         /// <summary>
+        /// Destroys an icon and frees the memory it took.
+        /// </summary>
+        [DllImport("user32.dll")]
+        public static extern bool DestroyIcon(IntPtr hIcon);
+
+        /// <summary>
         /// Performs a case-sensitive comparison of strings using the current locale settings.
         /// </summary>
         /// <param name="x">[in] String.</param>
         /// <param name="y">[in] String.</param>
         /// <returns>Less than zero if str1 is less than str2; zero if str1 equals str2; or greater than zero if str1 is greater than str2.</returns>
-        [DllImport("user32.dll")]
-        public static extern bool DestroyIcon(IntPtr hIcon);
-
         [DllImport("shlwapi.dll", CharSet = CharSet.Unicode, ExactSpelling = true)]
         public static extern int StrCmpLogicalW(String x, String y);
     }

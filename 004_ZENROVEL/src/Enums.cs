@@ -231,9 +231,7 @@ namespace WELLEVO
         DISCONNECTED,
         CLIENT_ERROR,
         SERVER_ERROR,
-        PROXY_AUTHENTICATION_REQUIRED,
-        /// <summary>Given by no ProxyFactory check: a reached server gives SUCCESSFULLY, the only status PrinterPage starts its firmware check on.</summary>
-        SERVER_OK
+        PROXY_AUTHENTICATION_REQUIRED
     }
 
     /// <summary>

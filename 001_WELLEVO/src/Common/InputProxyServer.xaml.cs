@@ -20,6 +20,12 @@ namespace WELLEVO.Common
         public InputProxyServer(double width)
         {
             InitializeComponent();
+            // Texts in the UI language: each element's name is its id in the language files.
+            Title = IDS_LINK_ENTER_PROXY.Text = LocalizeHelper.Content(nameof(IDS_LINK_ENTER_PROXY));
+            IDS_PROXY_USER_NAME.Text = LocalizeHelper.Content(nameof(IDS_PROXY_USER_NAME));
+            IDS_PROXY_PASSWORD.Text = LocalizeHelper.Content(nameof(IDS_PROXY_PASSWORD));
+            IDS_OK.Content = LocalizeHelper.Content(nameof(IDS_OK));
+            IDS_CANCEL.Content = LocalizeHelper.Content(nameof(IDS_CANCEL));
             Width = width;
             if (Application.Current != null && Application.Current.MainWindow != this)
                 Owner = Application.Current.MainWindow;

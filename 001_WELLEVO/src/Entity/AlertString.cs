@@ -40,8 +40,8 @@ namespace WELLEVO.Entity
         public string alert_showmehow_id { get; set; }
 
         /// <summary>
-        /// The printer's own description of the alert; the text id (alert_id) when the printer
-        /// gives only an error bit.
+        /// The printer's own description of the alert; the text of alert_id in the UI language when
+        /// the printer gives only an error bit.
         /// </summary>
         public string alert_text { get; set; }
 

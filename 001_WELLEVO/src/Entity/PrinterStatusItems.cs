@@ -50,7 +50,8 @@ namespace WELLEVO.Entity
         public string VisibleText { get; set; }
 
         /// <summary>
-        /// "45%", or Constant.STATUS_ATLEASTONE / STATUS_EMPTY when the printer gives no number.
+        /// "45%", or the text of Constant.STATUS_ATLEASTONE / STATUS_EMPTY in the UI language when
+        /// the printer gives no number.
         /// </summary>
         public string TextValue { get; set; }
 
@@ -75,7 +76,8 @@ namespace WELLEVO.Entity
         public string MediaName { get; set; }
 
         /// <summary>
-        /// "45%", or Constant.STATUS_ATLEASTONE / STATUS_EMPTY / STATUS_UNKNOWN.
+        /// "45%", the text of Constant.STATUS_ATLEASTONE / STATUS_EMPTY in the UI language, or
+        /// Constant.STATUS_UNKNOWN.
         /// </summary>
         public string TextValue { get; set; }
 

@@ -543,12 +543,10 @@ namespace DORRERIX.View
 
             try
             {
-                // The event starts signalled, so a SERVER_OK status passes straight through
-                // without a UI round trip.
                 using (var _eventWait = new ManualResetEvent(true))
                 {
                     //! Nếu server status là OK, không không cần ui, Mặc định là true, vì thế không reset
-                    if (serverStatus != SERVERSTATUS.SERVER_OK)
+                    if (serverStatus != SERVERSTATUS.SUCCESSFULLY)
                     {
                         _eventWait.Reset();
 
@@ -2090,7 +2088,8 @@ namespace DORRERIX.View
                         ? m_unknowStr
                         : m_PrinterInfo.firmwareVersionStr ?? m_unknowStr;
 
-                lblIpAddress.Text = m_currentPrinterIpAddress;
+                // A printer with no address (USB) shows its port under the "Port:" label.
+                lblIpAddress.Text = String.IsNullOrEmpty(m_currentPrinterIpAddress) ? m_currentPrinterPortName : m_currentPrinterIpAddress;
 
                 lblLocation.Text = !String.IsNullOrEmpty(m_currentPrinter.sysLocation)
                                  ? m_currentPrinter.sysLocation.Trim()
@@ -2563,12 +2562,10 @@ namespace DORRERIX.View
 
             try
             {
-                // The event starts signalled, so when the status is SERVER_OK WaitOne is never
-                // reached and no UI round trip happens.
                 using (var _eventWait = new ManualResetEvent(true))
                 {
                     //! Nếu server status là OK, không không cần ui, Mặc định là true, vì thế không reset
-                    if (m_ServerStatus != SERVERSTATUS.SERVER_OK)
+                    if (m_ServerStatus != SERVERSTATUS.SUCCESSFULLY)
                     {
                         // The event is reset before the dispatcher call, so this background thread
                         // blocks until the proxy dialog on the UI thread has closed and
@@ -2703,7 +2700,9 @@ namespace DORRERIX.View
                     !m_firmware.CheckForUpdate(m_worker, m_currentPrinter, m_PrinterInfo, null, false) ||
                     m_worker.CancellationPending)
                 {
-                    e.Result = new CheckUpdateResult { Result = false, LastCheck = LastCheck, error = m_firmware.result };
+                    // A check the page stopped itself (printer switched or page left) shows no message.
+                    e.Result = new CheckUpdateResult { Result = false, LastCheck = LastCheck,
+                        error = m_worker.CancellationPending ? ERRORUPDATE.SUCCESS : m_firmware.result };
                     return;
                 }
                 e.Result = m_firmware.IsNeedToUpdate(m_PrinterInfo, ref m_version, ref m_currentParam)
