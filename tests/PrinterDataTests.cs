@@ -40,6 +40,17 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void AlertCodeTakesTheMessageOfItsCartridge()
+        {
+            var alerts = PrinterUtil.ConvertListAlertErrorString(new PrinterSetting
+            {
+                lstAlert = new List<AlertString> { new AlertString { alert_text = "Cartridge not detected 093-971" } }
+            });
+            Assert.Equal("093-971", alerts[0].alert_code);
+            Assert.Equal("MSG_CONTENT_MAGENTA_CARTRIDGE_NOT_DETECTED", alerts[0].alert_id);
+        }
+
+        [Fact]
         public void PrintersOfOneDeviceAreListedOnceAndTheShownOneIsLeftOut()
         {
             var sorted = PrinterUtil.SortPrinterListWithDeviceUniqueID(new List<PrinterSetting>

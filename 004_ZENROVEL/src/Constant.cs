@@ -977,7 +977,7 @@ namespace WELLEVO
         /// <summary>
         /// Toolbox file version to registry.
         /// </summary>
-        public static string GET_FILE_VERSION_TOOLBOX = @"SOFTWARE\Torritix\Update\Toolboxを定義する場合、";
+        public static string GET_FILE_VERSION_TOOLBOX = @"SOFTWARE\Torritix\Update\Toolbox";
         #endregion
 
         #region Printer version to registry WSD
@@ -1482,7 +1482,7 @@ namespace WELLEVO
             {"application/vnd.openxmlformats-officedocument.wordprocessingml.document", ".docx"},
             {"application/vnd.google-apps.spreadsheet", ".xls"},
             {"application/vnd.google-apps.document", ".doc"},
-            {"application/vnd.google-apps.presentation", ".ptt"},
+            {"application/vnd.google-apps.presentation", ".ppt"},
             {"application/msword", ".doc"},
             {"application/vnd.openxmlformats-officedocument.spreadsheetml.sheet", ".xlsx"},
             {"application/vnd.ms-excel", ".xls"},
@@ -1712,6 +1712,7 @@ namespace WELLEVO
         public static string MSG_CONTENT_BLACK_CARTRIDGE_NOT_DETECTED = "MSG_CONTENT_BLACK_CARTRIDGE_NOT_DETECTED";
         public static string MSG_CONTENT_CYAN_CARTRIDGE_NOT_DETECTED = "MSG_CONTENT_CYAN_CARTRIDGE_NOT_DETECTED";
         public static string MSG_CONTENT_YALLOW_CARTRIDGE_NOT_DETECTED = "MSG_CONTENT_YALLOW_CARTRIDGE_NOT_DETECTED"; 
+        public static string MSG_CONTENT_MAGENTA_CARTRIDGE_NOT_DETECTED = "MSG_CONTENT_MAGENTA_CARTRIDGE_NOT_DETECTED";
         public static string MSG_CONTENT_BLACK_CARTRIDGE_NOT_DETECTED_TURNOFF = "MSG_CONTENT_BLACK_CARTRIDGE_NOT_DETECTED_TURNOFF"; 
         public static string MSG_CONTENT_CYAN_CARTRIDGE_NOT_DETECTED_TURNOFF = "MSG_CONTENT_CYAN_CARTRIDGE_NOT_DETECTED_TURNOFF"; 
         public static string MSG_CONTENT_YALLOW_CARTRIDGE_NOT_DETECTED_TURNOFF = "MSG_CONTENT_YALLOW_CARTRIDGE_NOT_DETECTED_TURNOFF"; 
@@ -1782,7 +1783,7 @@ namespace WELLEVO
             {"024-969", MSG_CONTENT_PAPER_SIZE_MISMATCH},
             {"093-973", MSG_CONTENT_BLACK_CARTRIDGE_NOT_DETECTED},
             {"093-972", MSG_CONTENT_CYAN_CARTRIDGE_NOT_DETECTED},
-            {"093-971", MSG_CONTENT_YALLOW_CARTRIDGE_NOT_DETECTED},
+            {"093-971", MSG_CONTENT_MAGENTA_CARTRIDGE_NOT_DETECTED},
             {"093-970", MSG_CONTENT_YALLOW_CARTRIDGE_NOT_DETECTED},
             {"009-363", MSG_CONTENT_BLACK_CARTRIDGE_NOT_DETECTED_TURNOFF},
             {"009-362", MSG_CONTENT_CYAN_CARTRIDGE_NOT_DETECTED_TURNOFF},
