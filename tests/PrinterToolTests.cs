@@ -66,6 +66,17 @@ namespace Suite.Tests
         }
 
         [Fact]
+        public void ClearedPrinterListShowsNoPrinter()
+        {
+            var list = new ListPrinterData();
+            list.Add(new FilePrinterData { m_name = "Office" });
+            list.Current = new FilePrinterData { m_name = "Office", m_ipAddress = "127.0.0.1" };
+            list.Clear();
+            Assert.Empty(list.ListData);
+            Assert.Equal(new string[] { null, null }, new[] { list.m_name, list.m_ipAddress });
+        }
+
+        [Fact]
         public void LaunchRequestIsWrittenIntoANewFolderForTheVendorToRead()
         {
             var file = Path.Combine(Root, "Temp", "Swlaunch.xml");

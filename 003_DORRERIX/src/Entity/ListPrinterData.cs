@@ -11,6 +11,7 @@ namespace DORRERIX.Entity
     {
         private List<FilePrinterData> _listData = new List<FilePrinterData>();
         private FilePrinterData current = new FilePrinterData();
+        private readonly object m_lock = new object();
 
         private string m_Name;
         private string m_IpAddress;
@@ -50,7 +51,7 @@ namespace DORRERIX.Entity
         /// </summary>
         public void Add(FilePrinterData temp)
         {
-            lock (_listData)
+            lock (m_lock)
             {
                 List<FilePrinterData> tmpList = new List<FilePrinterData>();
                 if (_listData != null)
@@ -72,7 +73,7 @@ namespace DORRERIX.Entity
             get { return current; }
             set
             {
-                lock (_listData)
+                lock (m_lock)
                 {
                     List<FilePrinterData> tmpList = new List<FilePrinterData>();
                     if (_listData != null)
@@ -118,7 +119,7 @@ namespace DORRERIX.Entity
 
         public void Clear()
         {
-            lock (_listData)
+            lock (m_lock)
             {
                 current.m_name = null;
                 current.m_ipAddress = null;
@@ -132,6 +133,9 @@ namespace DORRERIX.Entity
                 current.m_iconError = null;
                 current.m_lstNameOSIgnore = null;
                 current.m_deviceUniqueID = null;
+                m_name = m_ipAddress = m_status = m_iconPath = m_connect = m_printerModel = null;
+                m_printerDriver = m_printerPort = m_isWarning = m_iconError = m_deviceUniqueID = null;
+                m_lstNameOSIgnore = null;
                 List<FilePrinterData> tmpList = new List<FilePrinterData>();
                 // Empties the old list in place before swapping in a new one, so anyone still
                 // holding the old ListData sees it empty too.
