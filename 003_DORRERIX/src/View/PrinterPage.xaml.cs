@@ -316,9 +316,8 @@ namespace DORRERIX.View
         {
             try
             {
-                // Tabs are added in the order of their sorted names. When two plugins share a
-                // name, only the first one matching is registered, once for each occurrence of
-                // that name.
+                // Tabs are added in the order of their sorted names; plugins that share a name
+                // are registered once each, in the order they were loaded.
                 List<string> sameOrder = new List<string>();
                 string pluginName = string.Empty;
                 foreach (IPlugin p in PluginsData)
@@ -328,12 +327,14 @@ namespace DORRERIX.View
                 }
                 sameOrder.Sort();
 
+                List<IPlugin> pending = new List<IPlugin>(PluginsData);
                 foreach (string item in sameOrder)
                 {
-                    foreach (IPlugin p in PluginsData)
+                    foreach (IPlugin p in pending)
                     {
                         if (PrinterUtil.CompareValue(item, ((List<Object>)p.GetObjectsFromPlugin("Name"))[0].ToString()))
                         {
+                            pending.Remove(p);
                             Register(p);
                             break;
                         }
@@ -808,10 +809,7 @@ namespace DORRERIX.View
         {
             try
             {
-                // The date format uses hh and MM, so the name carries a 12-hour hour and the month
-                // where minutes would be. Two calls within the same millisecond field can
-                // therefore produce the same name.
-                string textRequest = LogCtrl.m_pathTempFolder + "Swlaunch" + DateTime.Now.ToString("yyyyMMdd.hhMMss.fff") + ".xml";
+                string textRequest = LogCtrl.m_pathTempFolder + "Swlaunch" + DateTime.Now.ToString("yyyyMMdd.HHmmss.fff") + ".xml";
                 SwLaunch request = new SwLaunch();
                 request.Body.swid = swID;
                 request.Body.device_info.model_name = m_currentPrinterModelName;
@@ -971,7 +969,7 @@ namespace DORRERIX.View
         {
             try
             {
-                String textResponse = LogCtrl.m_pathTempFolder + "Swlist" + DateTime.Now.ToString("yyyyMMdd.hhMMss.fff") + ".xml";
+                String textResponse = LogCtrl.m_pathTempFolder + "Swlist" + DateTime.Now.ToString("yyyyMMdd.HHmmss.fff") + ".xml";
                 if (!WELLEVO.AsemblyLoader.SoftwareVendorAPI.Current.SiGetSwList(ref textResponse, "PrinterName", m_currentPrinterName))
                 {
                     return false;
@@ -982,8 +980,7 @@ namespace DORRERIX.View
 
                 SwList response = DPMUUtility.ConvertXmlToObject<SwList>(textResponse);
                 // Entries are kept only when they have an id and a non-empty first name. They are
-                // then ordered by display name, and entries with the same name appear once for
-                // each time that name occurs.
+                // then ordered by display name, each entry once.
                 foreach (SwList.sw item in response.Body.listSw)
                 {
                     if (!String.IsNullOrEmpty(item.swid) && item.swname.Count != 0 &&
@@ -1004,6 +1001,8 @@ namespace DORRERIX.View
                         if (PrinterUtil.CompareValue(stringxx, linkPrinter.LinkDisplay))
                         {
                             lstLinkPrinter.Add(linkPrinter);
+                            lstLinkPrinterNotSort.Remove(linkPrinter);
+                            break;
                         }
                     }
                 }
@@ -1671,7 +1670,7 @@ namespace DORRERIX.View
             try
             {
                 // The timer stops while this pass runs so ticks cannot overlap. It restarts at the
-                // end, unless an exception skips the restart.
+                // end, also after a failed pass.
                 if (m_timer != null)
                     m_timer.Stop();
 
@@ -1726,9 +1725,6 @@ namespace DORRERIX.View
                     }
                     ));
                 }
-
-                if (m_timer != null)
-                    m_timer.Start();
             }
             catch (Exception e)
             {
@@ -1736,6 +1732,8 @@ namespace DORRERIX.View
             }
             finally
             {
+                if (m_timer != null)
+                    m_timer.Start();
                 // This flag is cleared after every pass, including failed ones.
                 UserSettings.Instance.NeedShowAlertInPrinterDialog = Constant.SETTING_VALUE_0;
                 UserSettings.SaveXMLFile();
@@ -2666,8 +2664,6 @@ namespace DORRERIX.View
                 else
                 {
                     if (result != null) ShowMessageError(result.error, true);
-                    // When the result is null, result.LastCheck throws here and the exception is
-                    // only logged. The finally block still clears isCheckForUpdate.
                     InitNoUpdate(result.LastCheck);
                     PrinterUtil.SetLastCheck(m_PrinterInfo, LASTCHECK.LATEST_PREFIX, string.Empty);
                     PrinterUtil.SetLastCheck(m_PrinterInfo, LASTCHECK.LATEST_VERSION, string.Empty);
@@ -2712,6 +2708,7 @@ namespace DORRERIX.View
             catch (Exception ex)
             {
                 LogCtrl.WritelogError(ex);
+                e.Result = new CheckUpdateResult { Result = false, LastCheck = DateTime.Now.ToString(Constant.FORMAT_LAST_UPDATE_PRINTER), error = ERRORUPDATE.FAIL };
             }
 
 
@@ -2841,7 +2838,8 @@ namespace DORRERIX.View
         {
             try
             {
-                var result = e.Result as InstallResult;
+                // A run that threw has no result: it is a failed update.
+                var result = e.Error != null ? new InstallResult { Result = false, error = ERRORUPDATE.FAIL } : e.Result as InstallResult;
                 if (result != null && result.Result)
                 {
                     lblDownloading.Text = m_updateSuccesStr;
