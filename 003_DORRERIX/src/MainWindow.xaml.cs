@@ -89,9 +89,11 @@ namespace DORRERIX
                     {
                         foreach (PrinterSetting printer in m_printerListSupport)
                         {
-                            // One file per printer, named after its OS name, so two printers with
-                            // the same nameOS write to the same file and the later write wins.
-                            string fileName = printer.nameOS + ".txt";
+                            // One file per printer, named after its OS name (characters a file name
+                            // can't hold, such as a shared printer's backslashes, become "_"), so
+                            // two printers with the same nameOS write to the same file and the
+                            // later write wins.
+                            string fileName = string.Join("_", printer.nameOS.Split(System.IO.Path.GetInvalidFileNameChars())) + ".txt";
                             string path = System.IO.Path.Combine(IPFolder, fileName);
                             string nameNoExists = string.Empty;
                             // The port address is returned through the ref string; if nothing is
@@ -125,8 +127,8 @@ namespace DORRERIX
                         if (PrinterUtil.CompareValue(printer.nameOS, printerDefaultName))
                         {
                             PrinterUtil.CreatePrinterView(ref m_defaultPrinterView, printer);
-                            // The default printer is added to m_printerListUtil here and again in
-                            // the loop below, so that list holds it twice.
+                            // The default printer goes first in m_printerListUtil; the loop below
+                            // adds the others.
                             PrinterUtil.m_printerListUtil.Add(printer);
                             break;
                         }
@@ -145,7 +147,8 @@ namespace DORRERIX
                         printerProperty.printerName = printer.nameOS;
                         printerProperty.m_lstNameOSIgnore = printer.lstNameOSIgnore;
                         MyPrinterCtrl.lstPrinterProperty.Add(printerProperty);
-                        PrinterUtil.m_printerListUtil.Add(printer);
+                        if (!PrinterUtil.m_printerListUtil.Contains(printer))
+                            PrinterUtil.m_printerListUtil.Add(printer);
                     }
 
                     // Runs after sorting, so plugin details are attached to the final, ordered
