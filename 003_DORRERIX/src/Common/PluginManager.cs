@@ -124,7 +124,8 @@ namespace DORRERIX.Common
 
         /// <summary>
         /// Names are compared with case-sensitive Equals. On success, Key holds the matching name
-        /// and Value holds the open Plugins key, not the model key.
+        /// and Value holds the open Plugins key (not the model key) for GetPlugin, which closes it;
+        /// otherwise the Plugins key is closed here.
         /// </summary>
         private bool GetByModelName(string encode64ModelName, RegistryKey localKey, out KeyValue keyValueData, string subKey)
         {
@@ -147,6 +148,8 @@ namespace DORRERIX.Common
                             break;
                         }
                     }
+                    if (!success)
+                        plugin.Close();
                 }
             }
             catch (Exception ex)
@@ -168,18 +171,16 @@ namespace DORRERIX.Common
 
             try
             {
-                RegistryKey model = keyValueData.Value as RegistryKey;
+                using (RegistryKey model = keyValueData.Value as RegistryKey)
                 if (model != null)
                 {
-                    RegistryKey modelkey = model.OpenSubKey(keyValueData.Key, false);
-
+                    using (RegistryKey modelkey = model.OpenSubKey(keyValueData.Key, false))
                     if (modelkey != null)
                     {
                         string[] subKeyName = modelkey.GetSubKeyNames();
                         foreach (string item in subKeyName)
                         {
-                            RegistryKey subkey = modelkey.OpenSubKey(item, false);
-
+                            using (RegistryKey subkey = modelkey.OpenSubKey(item, false))
                             if (subkey != null)
                             {
                                 object code = subkey.GetValue("uses");

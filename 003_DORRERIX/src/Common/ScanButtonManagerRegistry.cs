@@ -85,6 +85,7 @@ namespace DORRERIX.Common
                         }
 
                         success = true;
+                        subkey.Close();
                     }
                 }
             }
@@ -118,6 +119,7 @@ namespace DORRERIX.Common
                         }
 
                         success = true;
+                        subkey.Close();
 
                     }
                 }
@@ -171,6 +173,7 @@ namespace DORRERIX.Common
                         }
 
                         success = true;
+                        subkey.Close();
 
                     }
                 }
@@ -216,6 +219,7 @@ namespace DORRERIX.Common
                         }
 
                         success = true;
+                        subkey.Close();
 
                     }
                 }
