@@ -1717,7 +1717,7 @@ namespace WELLEVO
         /// A custom DateTime format string, not a log text. "fff" writes milliseconds as three
         /// digits. Each letter is read by DateTime.ToString as a format specifier.
         /// </summary>
-        public static readonly string MAIN_WINDOW_FORMAT_DATE = "yyyyMMdd.hhMMss.fff";
+        public static readonly string MAIN_WINDOW_FORMAT_DATE = "yyyyMMdd.HHmmss.fff";
 
         /// <summary>
         /// A file extension including the leading dot.
