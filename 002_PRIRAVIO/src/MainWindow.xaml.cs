@@ -68,11 +68,11 @@ namespace PRIRAVIO
                     return false;
                 }
 
-                var setTartgetPrinter = (LoadDynamicDLL.PiSetTargetPrinter)Marshal.GetDelegateForFunctionPointer(functionSetTargetPrinter, typeof(LoadDynamicDLL.PiSetTargetPrinter));
+                var setTargetPrinter = (LoadDynamicDLL.PiSetTargetPrinter)Marshal.GetDelegateForFunctionPointer(functionSetTargetPrinter, typeof(LoadDynamicDLL.PiSetTargetPrinter));
                 LogCtrl.WritelogInfo(LogMessage.MAIN_WINDOW_SET_TARGET_INPUT_FW + m_PrinterInfor.PrinterName);
                 // The vendor function reports success only with 1; any other value stops the
                 // process.
-                if (setTartgetPrinter(m_PrinterInfor.PrinterName) != 1)
+                if (setTargetPrinter(m_PrinterInfor.PrinterName) != 1)
                 {
                     LogCtrl.WritelogInfo(LogMessage.MAIN_WINDOW_FUNCTION_SET_TARGET_FAIL_FW);
                     return false;
@@ -104,17 +104,17 @@ namespace PRIRAVIO
                     return false;
                 }
 
-                var functionExceuteFWDownload = DPMUNativeMethods.GetProcAddress(dllHandle, LoadDynamicDLL.APIPiExecuteFWDownload);
-                if (functionExceuteFWDownload == IntPtr.Zero)
+                var functionExecuteFWDownload = DPMUNativeMethods.GetProcAddress(dllHandle, LoadDynamicDLL.APIPiExecuteFWDownload);
+                if (functionExecuteFWDownload == IntPtr.Zero)
                 {
                     LogCtrl.WritelogInfo(LogMessage.MAIN_WINDOW_EXECUTE_FW_DOWNLOAD_FAIL);
                     return false;
                 }
 
-                var exceuteFWDownload = (LoadDynamicDLL.PiExecuteFWDownload)Marshal.GetDelegateForFunctionPointer(functionExceuteFWDownload, typeof(LoadDynamicDLL.PiExecuteFWDownload));
+                var executeFWDownload = (LoadDynamicDLL.PiExecuteFWDownload)Marshal.GetDelegateForFunctionPointer(functionExecuteFWDownload, typeof(LoadDynamicDLL.PiExecuteFWDownload));
                 LogCtrl.WritelogInfo(LogMessage.MAIN_WINDOW_DOWNLOAD_INPUT + m_PrinterInfor.InstallerFilePath);
                 // As with target selection, only a return of 1 counts as a successful download.
-                if (exceuteFWDownload(m_PrinterInfor.InstallerFilePath) != 1)
+                if (executeFWDownload(m_PrinterInfor.InstallerFilePath) != 1)
                 {
                     LogCtrl.WritelogInfo(LogMessage.MAIN_WINDOW_DOWNLOAD_FAIL);
                     return false;

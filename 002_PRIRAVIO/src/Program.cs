@@ -167,13 +167,13 @@ namespace PRIRAVIO
 
             //Version 2.0.0.0: Make mutext distinctive to application and user.
             //For example, if you have logged in as user1, the application configuration 1 will be launched. The application configuration 1 can be launched by another user.
-            string applicatioName = applicationLocation.Name + Constant.SEPERATE_PRINTER_ID + Environment.UserName;
+            string applicationName = applicationLocation.Name + Constant.SEPERATE_PRINTER_ID + Environment.UserName;
 
             //The mutex created by one application does not prevent other applications from starting.
             bool success;
             // The name joins the exe file name, a separator and the user name. The Global prefix
             // makes it visible across sessions, so each user gets one instance.
-            mutex = new Mutex(true, @"Global\" + applicatioName, out success); // "Global\" means the new type of Mutex: system-wide
+            mutex = new Mutex(true, @"Global\" + applicationName, out success); // "Global\" means the new type of Mutex: system-wide
 
             // The new owner releases at once but keeps the handle in the static field. The named
             // mutex therefore lives while this process runs, and a later start gets success false.
