@@ -63,7 +63,7 @@ namespace Suite.Tests
 
             var records = SoftwareUtils.ReadAllFiles().OrderBy(x => x.ModuleID).ToList();
             Assert.Equal(new[] { "{A}", "{B}" }, records.Select(x => x.ModuleID));
-            Assert.Equal(Root, records[0].PathEXE);
+            Assert.Equal(Root, records[0].pathEXE);
             Assert.Equal("1", records[0].IsVendorInstall);
             Assert.Equal(Constant.STATUS_INSTALLER_DOWNLOAD_DONE, records[0].SoftwareStatusDownLoad);
             Assert.Equal("2.0", records[1].LastestVersion);

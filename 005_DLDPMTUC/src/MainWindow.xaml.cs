@@ -128,7 +128,7 @@ namespace DLDPMTUC
                     }
 
                     ProcessStartInfo info = new ProcessStartInfo();
-                    info.FileName = Path.Combine(software.PathEXE, software.ExecDir, software.ExecCom);
+                    info.FileName = Path.Combine(software.pathEXE, software.ExecDir, software.ExecCom);
                     LogCtrl.WritelogWarning("MainWindow/StartUpdate/FileName: " + info.FileName);
 
                     if (!string.IsNullOrEmpty(software.ExecPar))
@@ -176,7 +176,7 @@ namespace DLDPMTUC
                     // so a value the plug-in never sets shows up in the log.
                     SoftwareVendorAPI.Current.SiSetVerify(sw);
                     int errorCode = -100;
-                    bool result = SoftwareVendorAPI.Current.SiSwUpdate(software.PathEXE, software.ModuleID, ref errorCode);
+                    bool result = SoftwareVendorAPI.Current.SiSwUpdate(software.pathEXE, software.ModuleID, ref errorCode);
                     LogCtrl.WritelogInfo("MainWindow/StartUpdate/module Vendor update result :" + result);
                     LogCtrl.WritelogInfo("MainWindow/StartUpdate/module Vendor errorCode :" + errorCode);
                     return result;
@@ -221,7 +221,7 @@ namespace DLDPMTUC
                 }
 
                 ProcessStartInfo info = new ProcessStartInfo();
-                info.FileName = Path.Combine(software.PathEXE, software.ExecDir, software.ExecCom);
+                info.FileName = Path.Combine(software.pathEXE, software.ExecDir, software.ExecCom);
                 LogCtrl.WritelogWarning("MainWindow/StartUpdateDph/FileName: " + info.FileName);
 
                 if (!string.IsNullOrEmpty(software.ExecPar))

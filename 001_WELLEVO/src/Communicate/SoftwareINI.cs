@@ -23,12 +23,7 @@ namespace WELLEVO.Communicate
         public string pathEXE { get; set; }
 
         /// <summary>
-        /// pathEXE under its other name.
-        /// </summary>
-        public string PathEXE { get { return pathEXE; } }
-
-        /// <summary>
-        /// Installer program, in ExecDir under PathEXE, started with ExecPar.
+        /// Installer program, in ExecDir under pathEXE, started with ExecPar.
         /// </summary>
         public string ExecCom { get; set; }
         public string ExecDir { get; set; }
