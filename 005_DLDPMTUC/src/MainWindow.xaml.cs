@@ -1,3 +1,4 @@
+using WELLEVO;
 using WELLEVO.AsemblyLoader;
 using WELLEVO.Common;
 using WELLEVO.Communicate;
@@ -108,7 +109,7 @@ namespace DLDPMTUC
                 // the vendor plug-in.
                 if (software.IsVendorInstall.Equals("2") || software.IsVendorInstall.Equals("0"))
                 {
-                    if (!software.SoftwareStatusDownLoad.Equals("INSTALLER_DOWNLOAD_DONE"))
+                    if (!software.SoftwareStatusDownLoad.Equals(Constant.STATUS_INSTALLER_DOWNLOAD_DONE))
                     {
                         LogCtrl.WritelogInfo("MainWindow/StartUpdate/StatusDownload: " + software.SoftwareStatusDownLoad);
                         return false;
@@ -143,7 +144,7 @@ namespace DLDPMTUC
                     if (!DPMUUtility.GetAdminRight())
                     {
                         LogCtrl.WritelogInfo("MainWindow/StartUpdate/Process not is administrator.");
-                        info.Verb = "runas";
+                        info.Verb = Constant.RUNAS;
                     }
 
                     Process p = new Process();
@@ -201,7 +202,7 @@ namespace DLDPMTUC
                 if (software == null)
                     return false;
 
-                if (!software.SoftwareStatusDownLoad.Equals("INSTALLER_DOWNLOAD_DONE"))
+                if (!software.SoftwareStatusDownLoad.Equals(Constant.STATUS_INSTALLER_DOWNLOAD_DONE))
                 {
                     LogCtrl.WritelogInfo("MainWindow/StartUpdateDph/StatusDownload: " + software.SoftwareStatusDownLoad);
                     return false;
@@ -233,7 +234,7 @@ namespace DLDPMTUC
                 if (!DPMUUtility.GetAdminRight())
                 {
                     LogCtrl.WritelogInfo("MainWindow/StartUpdateDph/Process not is administrator.");
-                    info.Verb = "runas";
+                    info.Verb = Constant.RUNAS;
                 }
                                 
                 Process p = new Process();
