@@ -196,11 +196,12 @@ namespace WELLEVO
         public static extern bool DestroyIcon(IntPtr hIcon);
 
         /// <summary>
-        /// Performs a case-sensitive comparison of strings using the current locale settings.
+        /// Compares two strings as Windows Explorer orders file names: runs of digits compare as
+        /// numbers, and case is ignored.
         /// </summary>
         /// <param name="x">[in] String.</param>
         /// <param name="y">[in] String.</param>
-        /// <returns>Less than zero if str1 is less than str2; zero if str1 equals str2; or greater than zero if str1 is greater than str2.</returns>
+        /// <returns>Less than zero if x is less than y; zero if x equals y; or greater than zero if x is greater than y.</returns>
         [DllImport("shlwapi.dll", CharSet = CharSet.Unicode, ExactSpelling = true)]
         public static extern int StrCmpLogicalW(String x, String y);
     }
