@@ -2023,7 +2023,7 @@ namespace WELLEVO
 
         #endregion 
 
-        #region Common10
+        #region CheckSoftware
         /// <summary>
         /// {0} receives the top xml URL. CHECK_SOFTWARE_2 and CHECK_SOFTWARE_3 cover the empty URL
         /// and the null result.
