@@ -1,6 +1,6 @@
 using DORRERIX.Common;
 using DORRERIX.Entity;
-using DORRERIX.Swith_Page;
+using DORRERIX.Switch_Page;
 using DORRERIX.View;
 using WELLEVO;
 using WELLEVO.Common;

@@ -1,6 +1,6 @@
 using System;
 using System.Windows;
-using DORRERIX.Swith_Page;
+using DORRERIX.Switch_Page;
 using DORRERIX.View;
 using WELLEVO.Common;
 

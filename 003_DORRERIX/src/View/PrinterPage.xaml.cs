@@ -17,7 +17,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using Microsoft.Win32;
 using DORRERIX.Common;
-using DORRERIX.Swith_Page;
+using DORRERIX.Switch_Page;
 using DORRERIX.Entity;
 using DLDPMTIF;
 using WELLEVO;

@@ -4,7 +4,7 @@ using WELLEVO;
 using WELLEVO.Common;
 using WELLEVO.Entity;
 
-namespace DORRERIX.Swith_Page
+namespace DORRERIX.Switch_Page
 {
     /// <summary>
     /// Shows the pages of the tool in the main window's frame.
