@@ -125,7 +125,7 @@ namespace DORRERIX.View
         [Import]
         private IPlugin PluginEmail { get; set; }
 
-        #region Module A
+        #region Plug-ins
         public delegate void CheckProxyComplete(SERVERSTATUS serverStatus);
         public event CheckProxyComplete CheckProxyCompleteEventHandler;
 
