@@ -538,7 +538,7 @@ namespace DORRERIX.View
         {
             LogCtrl.WritelogInfo(LogMessage.START_CHECK_PROXY);
             // 950 is used as the dialog width when the window width is still 0.
-            m_mainInfo.widthWin = m_mainInfo.widthWin == 0 ? 950 : m_mainInfo.widthWin;
+            m_mainInfo.widthWin = m_mainInfo.widthWin == 0 ? (int)WIDTHHEIGHTMAINWINDOW.WIDTH : m_mainInfo.widthWin;
             var proxyFac = new ProxyFactory();
             var serverStatus = proxyFac.CheckProxyFromServer(m_appSettings.UpdateFileInfo);
 
@@ -2555,7 +2555,7 @@ namespace DORRERIX.View
             LogCtrl.WritelogInfo(LogMessage.START_CHECK_PROXY);
             // A width of 0 means the main window size is not known yet. 950 is used as the dialog
             // width in that case.
-            m_mainInfo.widthWin = m_mainInfo.widthWin == 0 ? 950 : m_mainInfo.widthWin;
+            m_mainInfo.widthWin = m_mainInfo.widthWin == 0 ? (int)WIDTHHEIGHTMAINWINDOW.WIDTH : m_mainInfo.widthWin;
             var proxyFac = new ProxyFactory();
 
             try
@@ -3098,11 +3098,11 @@ namespace DORRERIX.View
             {
                 if (IDS_FOLLOW_OS_DEFAULT.IsChecked == true)
                 {
-                    PrinterUtil.SetFollowOSDefault("1");
+                    PrinterUtil.SetFollowOSDefault(Constant.SETTING_VALUE_1);
                 }
                 else
                 {
-                    PrinterUtil.SetFollowOSDefault("0");
+                    PrinterUtil.SetFollowOSDefault(Constant.SETTING_VALUE_0);
                 }
             }
             catch (Exception ex)
