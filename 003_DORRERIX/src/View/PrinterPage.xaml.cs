@@ -605,7 +605,7 @@ namespace DORRERIX.View
                         if (j % 2 == 0)
                         {
                             var runTxt = new Run();
-                            runTxt.Text = Convert.ToString(str[j]);
+                            runTxt.Text = str[j];
                             tbl_AlertProxy.Inlines.Add(runTxt);
                         }
 
@@ -614,7 +614,7 @@ namespace DORRERIX.View
                         {
                             Run runBold = new Run();
                             runBold.FontWeight = FontWeights.Bold;
-                            runBold.Text = Convert.ToString(str[j]);
+                            runBold.Text = str[j];
                             tbl_AlertProxy.Inlines.Add(runBold);
                         }
                     }
@@ -987,7 +987,7 @@ namespace DORRERIX.View
                         !String.IsNullOrEmpty(item.swname[0].value))
                     {
                         LinkPrinter linkPrinter = new LinkPrinter(item.swname[0].value, item.swid);
-                        lstSortPrinter.Add(item.swname[0].value.ToString());
+                        lstSortPrinter.Add(item.swname[0].value);
                         lstLinkPrinterNotSort.Add(linkPrinter);
                     }
                 }
@@ -1834,8 +1834,7 @@ namespace DORRERIX.View
                 }
                 else
                 {
-                    var iconpath = string.Empty;
-                    iconpath = (printer.iconPath == "pack://application:,,,/Image/ico_printer.png")
+                    var iconpath = (printer.iconPath == "pack://application:,,,/Image/ico_printer.png")
                                    ? "pack://application:,,,/Image/ico_printer_page.png"
                                    : printer.iconPath;
                     Uri u = new Uri(iconpath, UriKind.RelativeOrAbsolute);
@@ -2944,7 +2943,7 @@ namespace DORRERIX.View
                     {
                         MessageUtils.ShowMessage(this, MessageUtils.MessageType.OK, MessageHeaderId,
                                                  MessageIDstr,
-                                                 Convert.ToDouble(m_mainInfo.widthWin));
+                                                 m_mainInfo.widthWin);
                     }
                 }));
             }
@@ -2952,7 +2951,7 @@ namespace DORRERIX.View
             {
                 MessageUtils.ShowMessage(this, MessageUtils.MessageType.OK, MessageHeaderId,
                                          MessageIDstr,
-                                         Convert.ToDouble(m_mainInfo.widthWin));
+                                         m_mainInfo.widthWin);
             }
         }
 
@@ -3081,7 +3080,7 @@ namespace DORRERIX.View
                     LogCtrl.WritelogInfo(String.Format(LogMessage.FAIL_TO_CREATE_IPV6_URI, link));
                     return;
                 }
-                PrinterUtil.OpenSupportUri(uri.AbsoluteUri.ToString());
+                PrinterUtil.OpenSupportUri(uri.AbsoluteUri);
             }
             else
             {
