@@ -40,7 +40,7 @@ namespace DORRERIX.View
         #region private readonly params
         private readonly MainInfo m_mainInfo = MainInfo.CreateInstance();
         private readonly AppSettings m_appSettings = AppSettings.CreateInstance();
-        private PluginManager m_Plugin = PluginManager.Instance;
+        private PluginManager m_pluginManager = PluginManager.Instance;
         private List<IPlugin> PluginsData = new List<IPlugin>();
 
         private List<AlertString> m_alertListTmp = new List<AlertString>();
@@ -81,7 +81,7 @@ namespace DORRERIX.View
         private readonly string m_updateNowStr = LocalizeHelper.Content(LocalizeID.IDS_UPDATE_NOW);
         private readonly string m_majorUpdateStr = LocalizeHelper.Content(LocalizeID.IDS_MAJOR_UPDATE);
         private readonly string m_statusNoUpdateStr = LocalizeHelper.Content(LocalizeID.IDS_FWU_NOUPDATE);
-        private readonly string m_lstCheckStr = LocalizeHelper.Content(LocalizeID.IDS_LAST_CHECK);
+        private readonly string m_lastCheckStr = LocalizeHelper.Content(LocalizeID.IDS_LAST_CHECK);
 
         private readonly string m_checkForUpdateStr = LocalizeHelper.Content(LocalizeID.IDS_CHECK_FOR_UPDATE);
         private readonly string m_takeFewMinutesStr = LocalizeHelper.Content(LocalizeID.IDS_TAKE_FEW_MINUTES);
@@ -259,13 +259,13 @@ namespace DORRERIX.View
         {
             try
             {
-                List<string> pluginLoad = this.m_Plugin.LoadDLLPath(this.m_currentPrinterModelName, PLUGIN_TYPE.PRINTER);
+                List<string> pluginLoad = this.m_pluginManager.LoadDLLPath(this.m_currentPrinterModelName, PLUGIN_TYPE.PRINTER);
 
                 foreach (String pluginPath in pluginLoad)
                 {
-                    String dllFile = Utility.GetCurrentPathApp("Plugins\\" + pluginPath);
-                    LogCtrl.WritelogInfo("PrinterPage/LoadPlugin/Load plugin: =" + dllFile);
-                    CheckCreatePlugin(dllFile);
+                    String pluginFolder = Utility.GetCurrentPathApp("Plugins\\" + pluginPath);
+                    LogCtrl.WritelogInfo("PrinterPage/LoadPlugin/Load plugin: =" + pluginFolder);
+                    CheckCreatePlugin(pluginFolder);
                 }
             }
             catch (Exception e)
@@ -318,17 +318,17 @@ namespace DORRERIX.View
             {
                 // Tabs are added in the order of their sorted names; plugins that share a name
                 // are registered once each, in the order they were loaded.
-                List<string> sameOrder = new List<string>();
+                List<string> pluginNames = new List<string>();
                 string pluginName = string.Empty;
                 foreach (IPlugin p in PluginsData)
                 {
                     pluginName = ((List<Object>)p.GetObjectsFromPlugin("Name"))[0].ToString();
-                    sameOrder.Add(pluginName);
+                    pluginNames.Add(pluginName);
                 }
-                sameOrder.Sort();
+                pluginNames.Sort();
 
                 List<IPlugin> pending = new List<IPlugin>(PluginsData);
-                foreach (string item in sameOrder)
+                foreach (string item in pluginNames)
                 {
                     foreach (IPlugin p in pending)
                     {
@@ -994,11 +994,11 @@ namespace DORRERIX.View
 
                 lstSortPrinter.Sort();
 
-                foreach (string stringxx in lstSortPrinter)
+                foreach (string displayName in lstSortPrinter)
                 {
                     foreach (LinkPrinter linkPrinter in lstLinkPrinterNotSort)
                     {
-                        if (PrinterUtil.CompareValue(stringxx, linkPrinter.LinkDisplay))
+                        if (PrinterUtil.CompareValue(displayName, linkPrinter.LinkDisplay))
                         {
                             lstLinkPrinter.Add(linkPrinter);
                             lstLinkPrinterNotSort.Remove(linkPrinter);
@@ -1628,7 +1628,7 @@ namespace DORRERIX.View
                 // The interval setting is in seconds and must parse as a double. If it fails to
                 // parse, the exception is logged and no timer is started, so the page is not
                 // refreshed again.
-                double function = double.Parse(m_appSettings.PrinterStatusUpdateDuration);
+                double seconds = double.Parse(m_appSettings.PrinterStatusUpdateDuration);
 
                 m_timer = new DispatcherTimer();
                 m_timer.Tick += new EventHandler(Update_Tick);
@@ -1636,7 +1636,7 @@ namespace DORRERIX.View
                 // away, since both calls run on the UI thread.
                 m_timer.Start();
 
-                m_timer.Interval = TimeSpan.FromSeconds(function);
+                m_timer.Interval = TimeSpan.FromSeconds(seconds);
             }
             catch (Exception e)
             {
@@ -2535,7 +2535,7 @@ namespace DORRERIX.View
 
                 //! Update latest check
                 lblLastCheck.Visibility = string.IsNullOrEmpty(lastCheck.updateDate) ? Visibility.Collapsed : Visibility.Visible;
-                lblLastCheck.Text = String.Format(m_lstCheckStr, lastCheck.updateDate);
+                lblLastCheck.Text = String.Format(m_lastCheckStr, lastCheck.updateDate);
 
                 //! Update button
                 btnCheckForUpdate.Content = m_checkForUpdateStr;
@@ -2771,7 +2771,7 @@ namespace DORRERIX.View
 
                 lblStatus.Text = m_statusNoUpdateStr;
 
-                lblLastCheck.Text = String.Format(m_lstCheckStr, lastCheck);
+                lblLastCheck.Text = String.Format(m_lastCheckStr, lastCheck);
                 lblLastCheck.Visibility = string.IsNullOrEmpty(lastCheck) ? Visibility.Collapsed : Visibility.Visible;
 
                 Alert_FWUpdate.Visibility = Visibility.Collapsed;
