@@ -95,16 +95,16 @@ namespace DORRERIX
                             // later write wins.
                             string fileName = string.Join("_", printer.nameOS.Split(System.IO.Path.GetInvalidFileNameChars())) + ".txt";
                             string path = System.IO.Path.Combine(IPFolder, fileName);
-                            string nameNoExists = string.Empty;
+                            string portAddress = string.Empty;
                             // The port address is returned through the ref string; if nothing is
                             // filled in, an empty file is still written.
-                            PrinterUtil.getPortAddress(ref nameNoExists, printer);
+                            PrinterUtil.getPortAddress(ref portAddress, printer);
 
                             // A failed write is logged per printer so the remaining printers still
                             // get their files.
                             try
                             {
-                                System.IO.File.WriteAllText(path, nameNoExists);
+                                System.IO.File.WriteAllText(path, portAddress);
                             }
                             catch (Exception ex)
                             {
