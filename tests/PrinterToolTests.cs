@@ -83,7 +83,7 @@ namespace Suite.Tests
             var request = new SwLaunch();
             request.Body.swid = "tool";
             request.Body.device_info.address = "127.0.0.1";
-            Assert.True(Utility.ConvertObjectToXmlVenfor(file, request));
+            Assert.True(Utility.ConvertObjectToXmlVendor(file, request));
             var read = DPMUUtility.ConvertXmlToObject<SwLaunch>(file);
             Assert.Equal("tool", read.Body.swid);
             Assert.Equal("127.0.0.1", read.Body.device_info.address);

@@ -150,7 +150,7 @@ namespace DORRERIX.Common
         /// <summary>
         /// Writes the object as an XML file for the vendor's software API, creating its folder.
         /// </summary>
-        public static bool ConvertObjectToXmlVenfor(string file, object obj)
+        public static bool ConvertObjectToXmlVendor(string file, object obj)
         {
             try
             {

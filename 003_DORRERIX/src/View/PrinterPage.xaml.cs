@@ -828,7 +828,7 @@ namespace DORRERIX.View
                         break;
                 }
 
-                if (!Utility.ConvertObjectToXmlVenfor(textRequest, request))
+                if (!Utility.ConvertObjectToXmlVendor(textRequest, request))
                 {
                     return false;
                 }
