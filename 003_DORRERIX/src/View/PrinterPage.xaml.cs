@@ -573,7 +573,7 @@ namespace DORRERIX.View
             }
             finally
             {
-                // The proxy alert stays visible for any result other than OK, NONE or a connect
+                // The proxy alert stays visible for any result other than OK, NOTDEFINE or a connect
                 // failure.
                 if (serverStatus != SERVERSTATUS.SUCCESSFULLY && serverStatus != SERVERSTATUS.NOTDEFINE &&
                     serverStatus != SERVERSTATUS.DISCONNECTED)
@@ -2594,7 +2594,7 @@ namespace DORRERIX.View
             catch (Exception ex)
             {
                 LogCtrl.WritelogError(ex);
-                // When an exception occurs, NONE is sent to the handler, which shows the
+                // When an exception occurs, NOTDEFINE is sent to the handler, which shows the
                 // cannot-connect message and re-enables the check button.
                 if (CheckProxyCompleteEventHandler != null)
                 {
@@ -2608,7 +2608,7 @@ namespace DORRERIX.View
             try
             {
                 LogCtrl.WritelogInfo(LogMessage.CHECK_PROXY + serverstatus);
-                // Only a plain OK status starts the check worker. A connect failure or NONE shows
+                // Only a plain OK status starts the check worker. A connect failure or NOTDEFINE shows
                 // the server message, and any other status only resets the buttons, leaving the
                 // proxy alert to explain it.
                 if (serverstatus == SERVERSTATUS.SUCCESSFULLY)
