@@ -1,5 +1,3 @@
-using DORRERIX.Common;
-
 using System;
 using System.Runtime.InteropServices;
 using System.Text;

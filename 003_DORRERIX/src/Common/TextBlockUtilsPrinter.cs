@@ -1,8 +1,6 @@
-using System;
 using System.Collections.Generic;
 using System.Windows;
 using System.Windows.Controls;
-using WELLEVO.Common;
 
 namespace DORRERIX.Common
  {

@@ -27,8 +27,6 @@ using WELLEVO.Entity;
 using WELLEVO.PrinterController;
 using WELLEVO.UpdateFactory;
 using WELLEVO.XmlHelper;
-using IF;
-using DORRERIX.View;
 
 namespace DORRERIX.View
 {

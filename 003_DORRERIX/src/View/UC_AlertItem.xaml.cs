@@ -2,7 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows;
 using System.Windows.Controls;
-using DORRERIX.Common;
 using WELLEVO;
 using WELLEVO.Common;
 using WELLEVO.Entity;
