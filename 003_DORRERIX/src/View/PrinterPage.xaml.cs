@@ -17,7 +17,7 @@ using System.Windows.Media.Imaging;
 using System.Windows.Threading;
 using Microsoft.Win32;
 using DORRERIX.Common;
-using DORRERIX.Swith_Page;
+using DORRERIX.Switch_Page;
 using DORRERIX.Entity;
 using DLDPMTIF;
 using WELLEVO;
@@ -27,8 +27,6 @@ using WELLEVO.Entity;
 using WELLEVO.PrinterController;
 using WELLEVO.UpdateFactory;
 using WELLEVO.XmlHelper;
-using IF;
-using DORRERIX.View;
 
 namespace DORRERIX.View
 {
@@ -40,7 +38,7 @@ namespace DORRERIX.View
         #region private readonly params
         private readonly MainInfo m_mainInfo = MainInfo.CreateInstance();
         private readonly AppSettings m_appSettings = AppSettings.CreateInstance();
-        private PluginManager m_Plugin = PluginManager.Instance;
+        private PluginManager m_pluginManager = PluginManager.Instance;
         private List<IPlugin> PluginsData = new List<IPlugin>();
 
         private List<AlertString> m_alertListTmp = new List<AlertString>();
@@ -81,7 +79,7 @@ namespace DORRERIX.View
         private readonly string m_updateNowStr = LocalizeHelper.Content(LocalizeID.IDS_UPDATE_NOW);
         private readonly string m_majorUpdateStr = LocalizeHelper.Content(LocalizeID.IDS_MAJOR_UPDATE);
         private readonly string m_statusNoUpdateStr = LocalizeHelper.Content(LocalizeID.IDS_FWU_NOUPDATE);
-        private readonly string m_lstCheckStr = LocalizeHelper.Content(LocalizeID.IDS_LAST_CHECK);
+        private readonly string m_lastCheckStr = LocalizeHelper.Content(LocalizeID.IDS_LAST_CHECK);
 
         private readonly string m_checkForUpdateStr = LocalizeHelper.Content(LocalizeID.IDS_CHECK_FOR_UPDATE);
         private readonly string m_takeFewMinutesStr = LocalizeHelper.Content(LocalizeID.IDS_TAKE_FEW_MINUTES);
@@ -125,7 +123,7 @@ namespace DORRERIX.View
         [Import]
         private IPlugin PluginEmail { get; set; }
 
-        #region Module A
+        #region Plug-ins
         public delegate void CheckProxyComplete(SERVERSTATUS serverStatus);
         public event CheckProxyComplete CheckProxyCompleteEventHandler;
 
@@ -259,13 +257,13 @@ namespace DORRERIX.View
         {
             try
             {
-                List<string> pluginLoad = this.m_Plugin.LoadDLLPath(this.m_currentPrinterModelName, PLUGIN_TYPE.PRINTER);
+                List<string> pluginLoad = this.m_pluginManager.LoadDLLPath(this.m_currentPrinterModelName, PLUGIN_TYPE.PRINTER);
 
                 foreach (String pluginPath in pluginLoad)
                 {
-                    String dllFile = Utility.GetCurrentPathApp("Plugins\\" + pluginPath);
-                    LogCtrl.WritelogInfo("PrinterPage/LoadPlugin/Load plugin: =" + dllFile);
-                    CheckCreatePlugin(dllFile);
+                    String pluginFolder = Utility.GetCurrentPathApp("Plugins\\" + pluginPath);
+                    LogCtrl.WritelogInfo("PrinterPage/LoadPlugin/Load plugin: =" + pluginFolder);
+                    CheckCreatePlugin(pluginFolder);
                 }
             }
             catch (Exception e)
@@ -318,17 +316,17 @@ namespace DORRERIX.View
             {
                 // Tabs are added in the order of their sorted names; plugins that share a name
                 // are registered once each, in the order they were loaded.
-                List<string> sameOrder = new List<string>();
+                List<string> pluginNames = new List<string>();
                 string pluginName = string.Empty;
                 foreach (IPlugin p in PluginsData)
                 {
                     pluginName = ((List<Object>)p.GetObjectsFromPlugin("Name"))[0].ToString();
-                    sameOrder.Add(pluginName);
+                    pluginNames.Add(pluginName);
                 }
-                sameOrder.Sort();
+                pluginNames.Sort();
 
                 List<IPlugin> pending = new List<IPlugin>(PluginsData);
-                foreach (string item in sameOrder)
+                foreach (string item in pluginNames)
                 {
                     foreach (IPlugin p in pending)
                     {
@@ -538,7 +536,7 @@ namespace DORRERIX.View
         {
             LogCtrl.WritelogInfo(LogMessage.START_CHECK_PROXY);
             // 950 is used as the dialog width when the window width is still 0.
-            m_mainInfo.widthWin = m_mainInfo.widthWin == 0 ? 950 : m_mainInfo.widthWin;
+            m_mainInfo.widthWin = m_mainInfo.widthWin == 0 ? (int)WIDTHHEIGHTMAINWINDOW.WIDTH : m_mainInfo.widthWin;
             var proxyFac = new ProxyFactory();
             var serverStatus = proxyFac.CheckProxyFromServer(m_appSettings.UpdateFileInfo);
 
@@ -573,7 +571,7 @@ namespace DORRERIX.View
             }
             finally
             {
-                // The proxy alert stays visible for any result other than OK, NONE or a connect
+                // The proxy alert stays visible for any result other than OK, NOTDEFINE or a connect
                 // failure.
                 if (serverStatus != SERVERSTATUS.SUCCESSFULLY && serverStatus != SERVERSTATUS.NOTDEFINE &&
                     serverStatus != SERVERSTATUS.DISCONNECTED)
@@ -605,7 +603,7 @@ namespace DORRERIX.View
                         if (j % 2 == 0)
                         {
                             var runTxt = new Run();
-                            runTxt.Text = Convert.ToString(str[j]);
+                            runTxt.Text = str[j];
                             tbl_AlertProxy.Inlines.Add(runTxt);
                         }
 
@@ -614,7 +612,7 @@ namespace DORRERIX.View
                         {
                             Run runBold = new Run();
                             runBold.FontWeight = FontWeights.Bold;
-                            runBold.Text = Convert.ToString(str[j]);
+                            runBold.Text = str[j];
                             tbl_AlertProxy.Inlines.Add(runBold);
                         }
                     }
@@ -828,7 +826,7 @@ namespace DORRERIX.View
                         break;
                 }
 
-                if (!Utility.ConvertObjectToXmlVenfor(textRequest, request))
+                if (!Utility.ConvertObjectToXmlVendor(textRequest, request))
                 {
                     return false;
                 }
@@ -987,18 +985,18 @@ namespace DORRERIX.View
                         !String.IsNullOrEmpty(item.swname[0].value))
                     {
                         LinkPrinter linkPrinter = new LinkPrinter(item.swname[0].value, item.swid);
-                        lstSortPrinter.Add(item.swname[0].value.ToString());
+                        lstSortPrinter.Add(item.swname[0].value);
                         lstLinkPrinterNotSort.Add(linkPrinter);
                     }
                 }
 
                 lstSortPrinter.Sort();
 
-                foreach (string stringxx in lstSortPrinter)
+                foreach (string displayName in lstSortPrinter)
                 {
                     foreach (LinkPrinter linkPrinter in lstLinkPrinterNotSort)
                     {
-                        if (PrinterUtil.CompareValue(stringxx, linkPrinter.LinkDisplay))
+                        if (PrinterUtil.CompareValue(displayName, linkPrinter.LinkDisplay))
                         {
                             lstLinkPrinter.Add(linkPrinter);
                             lstLinkPrinterNotSort.Remove(linkPrinter);
@@ -1628,7 +1626,7 @@ namespace DORRERIX.View
                 // The interval setting is in seconds and must parse as a double. If it fails to
                 // parse, the exception is logged and no timer is started, so the page is not
                 // refreshed again.
-                double function = double.Parse(m_appSettings.PrinterStatusUpdateDuration);
+                double seconds = double.Parse(m_appSettings.PrinterStatusUpdateDuration);
 
                 m_timer = new DispatcherTimer();
                 m_timer.Tick += new EventHandler(Update_Tick);
@@ -1636,7 +1634,7 @@ namespace DORRERIX.View
                 // away, since both calls run on the UI thread.
                 m_timer.Start();
 
-                m_timer.Interval = TimeSpan.FromSeconds(function);
+                m_timer.Interval = TimeSpan.FromSeconds(seconds);
             }
             catch (Exception e)
             {
@@ -1834,8 +1832,7 @@ namespace DORRERIX.View
                 }
                 else
                 {
-                    var iconpath = string.Empty;
-                    iconpath = (printer.iconPath == "pack://application:,,,/Image/ico_printer.png")
+                    var iconpath = (printer.iconPath == "pack://application:,,,/Image/ico_printer.png")
                                    ? "pack://application:,,,/Image/ico_printer_page.png"
                                    : printer.iconPath;
                     Uri u = new Uri(iconpath, UriKind.RelativeOrAbsolute);
@@ -2536,7 +2533,7 @@ namespace DORRERIX.View
 
                 //! Update latest check
                 lblLastCheck.Visibility = string.IsNullOrEmpty(lastCheck.updateDate) ? Visibility.Collapsed : Visibility.Visible;
-                lblLastCheck.Text = String.Format(m_lstCheckStr, lastCheck.updateDate);
+                lblLastCheck.Text = String.Format(m_lastCheckStr, lastCheck.updateDate);
 
                 //! Update button
                 btnCheckForUpdate.Content = m_checkForUpdateStr;
@@ -2555,7 +2552,7 @@ namespace DORRERIX.View
             LogCtrl.WritelogInfo(LogMessage.START_CHECK_PROXY);
             // A width of 0 means the main window size is not known yet. 950 is used as the dialog
             // width in that case.
-            m_mainInfo.widthWin = m_mainInfo.widthWin == 0 ? 950 : m_mainInfo.widthWin;
+            m_mainInfo.widthWin = m_mainInfo.widthWin == 0 ? (int)WIDTHHEIGHTMAINWINDOW.WIDTH : m_mainInfo.widthWin;
             var proxyFac = new ProxyFactory();
 
             try
@@ -2595,7 +2592,7 @@ namespace DORRERIX.View
             catch (Exception ex)
             {
                 LogCtrl.WritelogError(ex);
-                // When an exception occurs, NONE is sent to the handler, which shows the
+                // When an exception occurs, NOTDEFINE is sent to the handler, which shows the
                 // cannot-connect message and re-enables the check button.
                 if (CheckProxyCompleteEventHandler != null)
                 {
@@ -2609,7 +2606,7 @@ namespace DORRERIX.View
             try
             {
                 LogCtrl.WritelogInfo(LogMessage.CHECK_PROXY + serverstatus);
-                // Only a plain OK status starts the check worker. A connect failure or NONE shows
+                // Only a plain OK status starts the check worker. A connect failure or NOTDEFINE shows
                 // the server message, and any other status only resets the buttons, leaving the
                 // proxy alert to explain it.
                 if (serverstatus == SERVERSTATUS.SUCCESSFULLY)
@@ -2772,7 +2769,7 @@ namespace DORRERIX.View
 
                 lblStatus.Text = m_statusNoUpdateStr;
 
-                lblLastCheck.Text = String.Format(m_lstCheckStr, lastCheck);
+                lblLastCheck.Text = String.Format(m_lastCheckStr, lastCheck);
                 lblLastCheck.Visibility = string.IsNullOrEmpty(lastCheck) ? Visibility.Collapsed : Visibility.Visible;
 
                 Alert_FWUpdate.Visibility = Visibility.Collapsed;
@@ -2944,7 +2941,7 @@ namespace DORRERIX.View
                     {
                         MessageUtils.ShowMessage(this, MessageUtils.MessageType.OK, MessageHeaderId,
                                                  MessageIDstr,
-                                                 Convert.ToDouble(m_mainInfo.widthWin));
+                                                 m_mainInfo.widthWin);
                     }
                 }));
             }
@@ -2952,7 +2949,7 @@ namespace DORRERIX.View
             {
                 MessageUtils.ShowMessage(this, MessageUtils.MessageType.OK, MessageHeaderId,
                                          MessageIDstr,
-                                         Convert.ToDouble(m_mainInfo.widthWin));
+                                         m_mainInfo.widthWin);
             }
         }
 
@@ -3081,7 +3078,7 @@ namespace DORRERIX.View
                     LogCtrl.WritelogInfo(String.Format(LogMessage.FAIL_TO_CREATE_IPV6_URI, link));
                     return;
                 }
-                PrinterUtil.OpenSupportUri(uri.AbsoluteUri.ToString());
+                PrinterUtil.OpenSupportUri(uri.AbsoluteUri);
             }
             else
             {
@@ -3098,11 +3095,11 @@ namespace DORRERIX.View
             {
                 if (IDS_FOLLOW_OS_DEFAULT.IsChecked == true)
                 {
-                    PrinterUtil.SetFollowOSDefault("1");
+                    PrinterUtil.SetFollowOSDefault(Constant.SETTING_VALUE_1);
                 }
                 else
                 {
-                    PrinterUtil.SetFollowOSDefault("0");
+                    PrinterUtil.SetFollowOSDefault(Constant.SETTING_VALUE_0);
                 }
             }
             catch (Exception ex)
